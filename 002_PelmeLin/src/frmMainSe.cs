@@ -17,6 +17,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using PelmeLin.DataS;
+using PrineVio;
 using AxSHDocVw;
 using System.Runtime.InteropServices;
 using System.Text;

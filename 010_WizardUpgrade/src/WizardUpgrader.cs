@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Collections;
 using System.Text;
 using System.Threading;
+using PrineVio;
 
 namespace WizardUpgrade
 {
