@@ -1,6 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 
 namespace Tests
 {
@@ -48,6 +50,33 @@ namespace Tests
 				if (!p.WaitForExit(timeoutMs)) { p.Kill(); throw new TimeoutException(exe + " " + args); }
 				return new Result { ExitCode = p.ExitCode, Output = output.Result + err.Result };
 			}
+		}
+	
+		/// <summary>
+		/// Runs action in this process, closing each modal dialog it opens (message boxes included)
+		/// and giving back the texts each one showed: its caption, its controls' texts and, for a
+		/// message box, its message.
+		/// </summary>
+		public static string Dialogs(Action action)
+		{
+			var seen = new System.Text.StringBuilder();
+			var timer = new Timer { Interval = 200 };
+			timer.Tick += delegate
+			{
+				foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+				{
+					if (!f.Modal) continue;
+					seen.Append(f.Text).Append('\n');
+					foreach (Control c in f.Controls) seen.Append(c.Text).Append('\n');
+					foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+						if (fi.FieldType == typeof(string)) seen.Append(fi.GetValue(f)).Append('\n');
+					f.Close();
+				}
+			};
+			timer.Start();
+			try { action(); }
+			finally { timer.Stop(); timer.Dispose(); }
+			return seen.ToString();
 		}
 	}
 }
