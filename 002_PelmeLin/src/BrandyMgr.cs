@@ -24,8 +24,50 @@ namespace PrineVio
 		public static extern byte SetPath(ref string Path );
 		
 
+		[System.Runtime.InteropServices.DllImport("kernel32", CharSet=System.Runtime.InteropServices.CharSet.Ansi)]
+		static extern int GetPrivateProfileString(string section, string key, string def, System.Text.StringBuilder retVal, int size, string filePath);
+
 		public BrandyMgr()
 		{
+		}
+
+		/// <summary>
+		/// Lingua registrata sulla chiave hardware (HASP). Questa build non ha il driver della chiave:
+		/// nessuna chiave presente, quindi non risponde nulla (null) e il chiamante usa CommonConfig.xml.
+		/// </summary>
+		public string GetLangHasp()
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Radice del registro della marca, come la calcola SetupLauncher: [Registry] Brand_new di
+		/// Common/Misc/&lt;categoria&gt;/cd_cfg.ini sotto la cartella d'installazione (due livelli sopra il
+		/// programma), categoria dal nome della cartella padre (car, bike, truck: vince l'ultima);
+		/// valore vuoto o assente: "JalvefenIDC3".
+		/// </summary>
+		public string GetRegistryKey()
+		{
+			string value = "";
+			try
+			{
+				System.IO.DirectoryInfo dirInfo = new System.IO.DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar));
+				string categoryName = dirInfo.Parent.Name.ToLower();
+				string category = "";
+				if(categoryName.IndexOf("car")>=0) category = "car";
+				if(categoryName.IndexOf("bike")>=0) category = "bike";
+				if(categoryName.IndexOf("truck")>=0) category = "truck";
+				string cd_cfg = dirInfo.Parent.Parent.FullName + "/Common/Misc/" + category + "/cd_cfg.ini";
+				System.Text.StringBuilder temp = new System.Text.StringBuilder(255);
+				GetPrivateProfileString("Registry", "Brand_new", "", temp, temp.Capacity, cd_cfg);
+				value = temp.ToString();
+			}
+			catch(Exception ex)
+			{
+				Console.WriteLine(ex.ToString());
+			}
+			if(value=="") value="JalvefenIDC3";
+			return value;
 		}
 		public string GetDevLangName(string instrument, string lang)
 		{

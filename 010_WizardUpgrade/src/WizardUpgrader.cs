@@ -13,19 +13,19 @@ namespace WizardUpgrade
 	{
 		#region FIELD
 		//paths for file operations
-		private static string COMMON_DIR_NAME  = @"\Common";
+		private static string COMMON_DIR_NAME  = @"/Common";
 		private static string TMP_INTERNET_DIR_NAME = @"\Tmp";
 		private static string PATH_TO_WIZARD_DIR = "";
-		private static string COMMON_XML_FILENAME = @"\CommonConfig.xml";
-		private static string COMMON_XSL_FILENAME = @"\CommonConfig.xsl";
-		private static string WIZARD_XML_FILENAME = @"\ConfigurationWizard.xml";
-		private static string WIZARD_XSL_FILENAME = @"\Reports.xsl";
-		private static string RELEASE_XML_FILENAME = @"\Release.xml";
+		private static string COMMON_XML_FILENAME = @"/CommonConfig.xml";
+		private static string COMMON_XSL_FILENAME = @"/CommonConfig.xsl";
+		private static string WIZARD_XML_FILENAME = @"/ConfigurationWizard.xml";
+		private static string WIZARD_XSL_FILENAME = @"/Reports.xsl";
+		private static string RELEASE_XML_FILENAME = @"/Release.xml";
 
 		private static string BKPNET = @"bkpnet";
 
 		//percorso in cui risiede il file che attesta che siamo in internetmode (a partire da UserProfile)
-		private static string PARTIAL_PATH_TO_INTERNETMODE = @"\misc\SetupLAuncher\internetmode";
+		private static string PARTIAL_PATH_TO_INTERNETMODE = @"/misc/SetupLAuncher/internetmode";
 
 		//documenti XML caricati in memoria
 		public static XmlDocument ConfigurationWizard_xml = new XmlDocument();
@@ -103,7 +103,7 @@ namespace WizardUpgrade
 				debug = true;
 				// The log is opened in append mode next to the exe, so successive runs accumulate
 				// in the same log.txt.
-				log = new StreamWriter( new FileInfo( Process.GetCurrentProcess().MainModule.FileName).DirectoryName + @"\log.txt",true);
+				log = new StreamWriter( new FileInfo( System.Reflection.Assembly.GetEntryAssembly().Location).DirectoryName + @"/log.txt",true);
 				log.AutoFlush = true;
 			}
 			else 
@@ -131,7 +131,7 @@ namespace WizardUpgrade
 
 				//paths for file operations and stuff:
 				//directory of the current .exe running
-				string userProfile = new FileInfo( Process.GetCurrentProcess().MainModule.FileName).DirectoryName;
+				string userProfile = new FileInfo( System.Reflection.Assembly.GetEntryAssembly().Location).DirectoryName;
 				DirectoryInfo dir = new DirectoryInfo(userProfile);
 				//WIZARD exe is located in the following path 
 				//[partitionName:\Documents and Settings\CurrentUser\Programs\]
@@ -146,7 +146,7 @@ namespace WizardUpgrade
 				// The backup folder name takes the exe's parent folder name, e.g. an exe in
 				// C:\P\Wizard\bin gives "bkpnetWizard\" and BKPDIR "C:\bkpnetWizard\". This runs
 				// once per process, since it appends to a static.
-				BKPNET = BKPNET+str_test+@"\";
+				BKPNET = BKPNET+str_test+@"/";
 				string partitionName = ((FileSystemInfo)new DirectoryInfo(userProfile).Root).FullName;
 				string BKPDIR =  partitionName+BKPNET;
 					
@@ -172,7 +172,7 @@ namespace WizardUpgrade
 
 					// Replacing the drive root with BKPDIR mirrors the tree under the backup
 					// folder, e.g. C:\P\Wizard\bin becomes C:\bkpnetWizard\P\Wizard\bin.
-					TMP_DIR_WIZARD = PATH_TO_WIZARD_DIR.Replace ( partitionName ,BKPDIR);
+					TMP_DIR_WIZARD = BKPDIR + PATH_TO_WIZARD_DIR.Substring ( partitionName.Length );
 					//create it if it doesn't exist yet
 					if(!Directory.Exists(TMP_DIR_WIZARD)) 
 					{
@@ -181,7 +181,7 @@ namespace WizardUpgrade
 					}
 					else AddToReport("Directory "+TMP_DIR_WIZARD+" presente");
 					
-					TMP_DIR_COMMON = PATH_TO_COMMON_DIR.Replace ( partitionName ,BKPDIR);
+					TMP_DIR_COMMON = BKPDIR + PATH_TO_COMMON_DIR.Substring ( partitionName.Length );
 					if(!Directory.Exists(TMP_DIR_COMMON)) 
 					{
 						AddToReport("Directory non presente: "+"CREO "+ TMP_DIR_COMMON);
@@ -279,19 +279,19 @@ namespace WizardUpgrade
 				AddToReport("");
 				//put in Unicode encoding the Reports.xsl file
 				ANSItoUTF8(PATH_TO_WIZARD_DIR + WIZARD_XML_FILENAME);
-				ReplaceFile( PATH_TO_WIZARD_DIR + @"\ConfigurationWizard.xml.tmp", PATH_TO_WIZARD_DIR + WIZARD_XML_FILENAME);
+				ReplaceFile( PATH_TO_WIZARD_DIR + @"/ConfigurationWizard.xml.tmp", PATH_TO_WIZARD_DIR + WIZARD_XML_FILENAME);
 
 				AddToReport("");
 				ANSItoUTF8(PATH_TO_WIZARD_DIR + WIZARD_XSL_FILENAME);
-				ReplaceFile( PATH_TO_WIZARD_DIR + @"\Reports.xsl.tmp", PATH_TO_WIZARD_DIR + WIZARD_XSL_FILENAME);
+				ReplaceFile( PATH_TO_WIZARD_DIR + @"/Reports.xsl.tmp", PATH_TO_WIZARD_DIR + WIZARD_XSL_FILENAME);
 
 				AddToReport("");
 				ANSItoUTF8(PATH_TO_COMMON_DIR+COMMON_XML_FILENAME);
-				ReplaceFile( PATH_TO_COMMON_DIR+@"\CommonConfig.xml.tmp", PATH_TO_COMMON_DIR + COMMON_XML_FILENAME);
+				ReplaceFile( PATH_TO_COMMON_DIR+@"/CommonConfig.xml.tmp", PATH_TO_COMMON_DIR + COMMON_XML_FILENAME);
 
 				AddToReport("");
 				ANSItoUTF8(PATH_TO_COMMON_DIR+COMMON_XSL_FILENAME);
-				ReplaceFile( PATH_TO_COMMON_DIR+@"\CommonConfig.xsl.tmp", PATH_TO_COMMON_DIR + COMMON_XSL_FILENAME);
+				ReplaceFile( PATH_TO_COMMON_DIR+@"/CommonConfig.xsl.tmp", PATH_TO_COMMON_DIR + COMMON_XSL_FILENAME);
 				
 				AddToReport("");
 			}
