@@ -35,6 +35,7 @@ namespace Tests
 			Support.CopyTree(Path.Combine(Support.Install, "car", "wizard"), wizard);
 			Support.CopyTree(Path.Combine(Support.Install, "Common"), Path.Combine(root, "Common"));
 			File.WriteAllBytes(Path.Combine(wizard, "ConfigurationWizard.xml"), Cp1252.GetBytes(OldWizard));
+			File.WriteAllText(Path.Combine(root, "Common", "CommonConfig.xml"), "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>\n<root><language>it-IT</language></root>\n");
 			if (withRelease) File.WriteAllText(Path.Combine(wizard, "Release.xml"), Release);
 			else File.Delete(Path.Combine(wizard, "Release.xml"));
 			File.Delete(Path.Combine(wizard, "log.txt"));

@@ -207,7 +207,7 @@ namespace SetupLauncher
                     foreach (FileInfo fi in source_di.GetFiles())
                     {
                         // Existing files with the same name in the target are overwritten.
-                        fi.CopyTo(dest + "\\" + fi.Name, true);
+                        fi.CopyTo(dest + "/" + fi.Name, true);
                         fileno++;
                         updateGraphics(fi.Name, fileno);
                         System.Threading.Thread.Sleep(10);

@@ -119,7 +119,7 @@ namespace SetupLauncher
 		/// Marker file at the root of the source. A drive counts as the install source only if it
 		/// holds this file.
 		/// </summary>
-		private string id_IDC3 = @"\id_file";
+		private string id_IDC3 = @"/id_file";
 		private bool xmlLoaded = false;
 		private int loadCount = 0;
 		private bool mod_manuale = false;
@@ -129,10 +129,10 @@ namespace SetupLauncher
 		private System.Windows.Forms.ImageList imageList2;
 		StreamWriter logFile;
 		private string INSTALLDIR = "";
-        private string IUPGRADE = @"\tmp";
+        private string IUPGRADE = @"/tmp";
         private string BKPNET = "bkpnet";
-        private string IDC3LIBS=@"\idc3libs"; 
-        private string NON_JALVEFEN_IDC3LIBS = @"\libs";
+        private string IDC3LIBS=@"/idc3libs"; 
+        private string NON_JALVEFEN_IDC3LIBS = @"/libs";
         private string PATHIDC3 = @"SOFTWARE\TEXAIDC3\PathInstallIDC3";
         private string PATHIDC3APPLICATION = @"SOFTWARE\TEXAIDC3\Application";
         private string PATH_TO_STARTUPFOLDER = "";
@@ -164,12 +164,12 @@ namespace SetupLauncher
 			// Each line of internetmode is one installer file name, lowercased. In automatic
 			// upgrade mode only listed files are run. Keys are line indexes, so duplicate names
 			// are accepted.
-			if(File.Exists(Application.StartupPath+@"\internetmode"))
+			if(File.Exists(Application.StartupPath+@"/internetmode"))
 			{
 				mod_internet_upgrade=true;
 				logFile.WriteLine("internetmode");
 
-				StreamReader file = new StreamReader(Application.StartupPath+@"\internetmode",System.Text.Encoding.Default);
+				StreamReader file = new StreamReader(Application.StartupPath+@"/internetmode",System.Text.Encoding.Default);
 				HT_iupgrade = new Hashtable();
 				string line;
 				int i=0;
@@ -186,11 +186,11 @@ namespace SetupLauncher
 			{
 				mod_internet_upgrade=false;
 			}
-			if(File.Exists(Application.StartupPath+@"\internetmode_dvd"))
+			if(File.Exists(Application.StartupPath+@"/internetmode_dvd"))
 			{
 				// DVD mode expects the update under INSTALLDIR\tmp\<uppercased grandparent folder
 				// name>. Example: startup "C:\P\Car\Tools\setupLauncher" gives INSTALLDIR\tmp\CAR.
-				string dvdpath = INSTALLDIR + IUPGRADE + @"\" + getCategoryJalvefen();
+				string dvdpath = INSTALLDIR + IUPGRADE + @"/" + getCategoryJalvefen();
 				mod_internet_DVD=true;
 				logFile.WriteLine("internetmode_dvd");
 				if (System.IO.Directory.Exists(dvdpath))
@@ -477,7 +477,7 @@ namespace SetupLauncher
 		{
 			string category = GetCategory();
 			// cd_cfg.ini sits under the great-grandparent folder in Common\Misc\<category>.
-			string Cd_cfg = new DirectoryInfo(Application.StartupPath).Parent.Parent.Parent.FullName + @"\Common\Misc\" +category+ @"\cd_cfg.ini";
+			string Cd_cfg = new DirectoryInfo(Application.StartupPath).Parent.Parent.Parent.FullName + @"/Common/Misc/" +category+ @"/cd_cfg.ini";
 			logFile.WriteLine("PATH CD_CFG.INI = "+Cd_cfg);
 			string value = getIniValue(INI_SEC_REGISTRY,INI_KEY_REGISTRY_BRANDNEW,Cd_cfg);
 			// An empty or missing Brand_new value falls back to the built-in root key name.
@@ -497,7 +497,7 @@ namespace SetupLauncher
 		{	
 			logFile.WriteLine("SetInstallShieldReg");
 			string category = GetCategory();
-			string cd_cfg = new DirectoryInfo(Application.StartupPath).Parent.Parent.Parent.FullName + @"\Common\Misc\" +category+ @"\cd_cfg.ini";
+			string cd_cfg = new DirectoryInfo(Application.StartupPath).Parent.Parent.Parent.FullName + @"/Common/Misc/" +category+ @"/cd_cfg.ini";
 			if(File.Exists(cd_cfg))
 			{				
 				string sGUID = getIniValue(INI_SEC_SETUP, INI_KEY_SETUP_GUID, cd_cfg);
@@ -522,7 +522,7 @@ namespace SetupLauncher
 				try
 				{
 					Microsoft.Win32.RegistryKey rk2, rk1;
-					Microsoft.Win32.RegistryKey local2 = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,"");
+					Microsoft.Win32.RegistryKey local2 = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,Microsoft.Win32.RegistryView.Default);
 					string subKey1 = @"Software\Microsoft\Windows\CurrentVersion\Uninstall\Installshield_"+sGUID;
 					rk1 = local2.OpenSubKey(subKey1,true);
 					rk1.SetValue(INI_KEY_DISPLAY_DISPLAYNAME,displayName);
@@ -534,7 +534,7 @@ namespace SetupLauncher
 					rk1.SetValue(INI_KEY_DISPLAY_REGOWNER,regOwner);
 					rk1.SetValue(INI_KEY_DISPLAY_REGCOMPANY,regCompany);
 
-					local2 = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,"");
+					local2 = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,Microsoft.Win32.RegistryView.Default);
 					string subKey2 = @"Software\Microsoft\Windows\CurrentVersion\Uninstall\"+sGUID;
 					rk2 = local2.OpenSubKey(subKey2,true);
 					rk2.Flush();
@@ -586,7 +586,7 @@ namespace SetupLauncher
 			}
 			else 
 			{
-				CDPath = rootPath+"\\";
+				CDPath = rootPath+"/";
 			}
 			logFile.WriteLine("setCDpathOnXML: "+CDPath);
 			XmlNodeList confList = setting.SelectNodes("//applicazioni/app"); 
@@ -598,13 +598,13 @@ namespace SetupLauncher
 				DirectoryInfo dir = new DirectoryInfo(Application.StartupPath);
 				if(cmp)
 				{
-					string appPath = dir.Parent.FullName + @"\tarunpack\tarunpack.exe";
+					string appPath = dir.Parent.FullName + @"/tarunpack/tarunpack.exe";
 					confList[i].Attributes["name"].InnerText=appPath;
 				}
 				bool cmp1=appName.ToLower(Thread.CurrentThread.CurrentUICulture).EndsWith("uplang.exe");
 				if(cmp1)
 				{
-					string appPath = dir.Parent.Parent.FullName + @"\uplang\uplang.exe";
+					string appPath = dir.Parent.Parent.FullName + @"/uplang/uplang.exe";
 					confList[i].Attributes["name"].InnerText=appPath;
 					logFile.WriteLine("appName: "+confList[i].Attributes["name"].InnerText);
 				}
@@ -618,7 +618,7 @@ namespace SetupLauncher
 					{
 						appName = appName.Remove(0,index);
 					}
-					confList[i].Attributes["name"].InnerText=CDPath+"\\"+appName;
+					confList[i].Attributes["name"].InnerText=CDPath+"/"+appName;
 					logFile.WriteLine("EXTPRG appName: "+confList[i].Attributes["name"].InnerText);
 				}
 			}	
@@ -712,13 +712,13 @@ namespace SetupLauncher
 			try
 			{
 				DirectoryInfo currentDir = new DirectoryInfo(Application.StartupPath);
-				string pathToSetting = currentDir.Parent.Parent.Parent.FullName + @"\bancadati\settings.ini";
+				string pathToSetting = currentDir.Parent.Parent.Parent.FullName + @"/bancadati/settings.ini";
 				if(System.IO.File.Exists(pathToSetting))
 				{
 					XmlDataDocument doc= new XmlDataDocument();
 					doc.Load(pathToSetting);
 					INSTALLDIR = doc.SelectSingleNode("settings/default-root/@path").Value;
-					logFile = new StreamWriter(Application.StartupPath + "\\setupLauncher.log", true);
+					logFile = new StreamWriter(Application.StartupPath + "/setupLauncher.log", true);
 					logFile.AutoFlush = true;
 
                     string oggi, ora;
@@ -852,7 +852,7 @@ namespace SetupLauncher
 			this.loadCount++;
 			setting = new XmlDocument();
             FileInfo info = new FileInfo(Application.ExecutablePath);
-			pathXML = info.DirectoryName+@"\setting.xml";
+			pathXML = info.DirectoryName+@"/setting.xml";
 			ConvertToUTF8.XmlConvertex XMLANSItoUTF8 = new ConvertToUTF8.XmlConvertex();
 			string File1 = pathXML;
 			string File2 = File1 + ".tmp";
@@ -862,7 +862,7 @@ namespace SetupLauncher
 			{
 				setting.Load(pathXML);
                 commonConfig = new XmlDocument();
-                string commonPath = this.INSTALLDIR + @"\Common\CommonConfig.xml";
+                string commonPath = this.INSTALLDIR + @"/Common/CommonConfig.xml";
 				commonConfig.Load(commonPath);
 			}
 			catch(System.Exception e)
@@ -1439,7 +1439,7 @@ namespace SetupLauncher
 							// The matched name segment in the path is replaced by the installer
 							// for the OS major version. Major 5 also clears the parameters. Other
 							// versions leave FileName unset.
-							if(pid == PlatformID.Win32NT)
+							if(pid == PlatformID.Win32NT || pid == PlatformID.Unix)
 							{
 								switch (os.Version.Major)
 								{
@@ -1501,7 +1501,7 @@ namespace SetupLauncher
 			try
 			{
 				DirectoryInfo currentDir = new DirectoryInfo(Application.StartupPath);
-				string appPath = currentDir.Parent.FullName + @"\TarUnpack\TarUnpack.exe";
+				string appPath = currentDir.Parent.FullName + @"/TarUnpack/TarUnpack.exe";
 				if(File.Exists(appPath))
 				{
 					setup.StartInfo.FileName = appPath;
@@ -1534,11 +1534,13 @@ namespace SetupLauncher
 							cambiaStato(applicationPath,"2");
 							appCtrl.Installed = true;
 							break;
+						default:
+							cambiaStato(applicationPath,"2");
+							appCtrl.Installed = true;
+							break;
 					}
 					this.Refresh();
 				}
-				cambiaStato(applicationPath,"2");
-				appCtrl.Installed = true;
 			}
 			catch(System.Exception e)
 			{
@@ -1591,7 +1593,7 @@ namespace SetupLauncher
 					// becomes "c:\win;;c:\x", then "c:\win;c:\x", then "c:\p\libs;c:\win;c:\x".
 					string appPath = this.GetEnvironmentVariables();
 					appPath = appPath.ToLower(Thread.CurrentThread.CurrentUICulture);
-					string pathEnv = setup.StartInfo.EnvironmentVariables["path"].ToLower(Thread.CurrentThread.CurrentUICulture);
+					string pathEnv = setup.StartInfo.EnvironmentVariables["PATH"].ToLower(Thread.CurrentThread.CurrentUICulture);
 					if(pathEnv.ToLower(Thread.CurrentThread.CurrentUICulture).IndexOf(appPath)>=0)
 					{
 						pathEnv=pathEnv.Replace(appPath,"");
@@ -1600,15 +1602,15 @@ namespace SetupLauncher
 					{
 						pathEnv=pathEnv.Replace(";;",";");
 					}
-					appPath=appPath+";"+pathEnv;
+					appPath=appPath+Path.PathSeparator+pathEnv;
 					//così sposta a inizio
-					setup.StartInfo.EnvironmentVariables.Remove("path");
+					setup.StartInfo.EnvironmentVariables.Remove("PATH");
 
-					setup.StartInfo.EnvironmentVariables.Add("path",appPath);
+					setup.StartInfo.EnvironmentVariables.Add("PATH",appPath);
 					
 					setup.Start();
 					setup.WaitForExit();
-					int exitValue = setup.ExitCode;
+					int exitValue = (sbyte)setup.ExitCode; // Unix: the exit code comes back as its low byte
 					logFile.WriteLine();
 					logFile.WriteLine("<2> Process exit code: {0}",setup.ExitCode);
 					logFile.WriteLine("----------------------------------------------");
@@ -1626,8 +1628,9 @@ namespace SetupLauncher
 						if(cdRom!=null&&cdRom!="")
 						{
 							int startIndex=setup.StartInfo.FileName.ToLower(Thread.CurrentThread.CurrentUICulture).IndexOf("extprg");
-							setup.StartInfo.FileName=cdRom + "\\" + setup.StartInfo.FileName.Remove(0,startIndex);
+							setup.StartInfo.FileName=cdRom + "/" + setup.StartInfo.FileName.Remove(0,startIndex);
 							ret=this.runProcess(setup);
+							break;
 						}
 					}
 					this.label1.Enabled=true;
@@ -1671,7 +1674,7 @@ namespace SetupLauncher
 			{
 				if(applicationPath.ToLower(Thread.CurrentThread.CurrentUICulture).IndexOf("tarunpack.exe")>=0)
 				{
-					string destPath = INSTALLDIR+@"\bancadati";
+					string destPath = INSTALLDIR+@"/bancadati";
 					if(mod_internet_upgrade)
 					{
 						destPath = INSTALLDIR; //aggiorna a partire da Program Files
@@ -1682,7 +1685,7 @@ namespace SetupLauncher
 					}
 					else if(mod_internet_DVD)
 					{
-                        param = "\"" + INSTALLDIR + IUPGRADE + @"\" + getCategoryJalvefen() + "\" \"" + destPath + "\"" + " -bkp";
+                        param = "\"" + INSTALLDIR + IUPGRADE + @"/" + getCategoryJalvefen() + "\" \"" + destPath + "\"" + " -bkp";
 					}
 					else
 					{
@@ -1706,7 +1709,7 @@ namespace SetupLauncher
                         // the given parameters.
                         if (System.Environment.OSVersion.Version.Major > 5)
                         {
-					        setup.StartInfo.FileName = applicationPath.ToLower(Thread.CurrentThread.CurrentUICulture).Replace("haspdinst.exe","haspusersetup.exe");
+					        setup.StartInfo.FileName = applicationPath.Remove(applicationPath.Length-"haspdinst.exe".Length)+"haspusersetup.exe";
                             setup.StartInfo.Arguments = "/quiet";
 						}
 						else
@@ -1777,7 +1780,7 @@ namespace SetupLauncher
 							this.Refresh();
 							this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 							DirectoryInfo currentDir = new DirectoryInfo(Application.StartupPath);
-							string uplangPath = currentDir.Parent.Parent.FullName + @"\uplang\uplang.exe";
+							string uplangPath = currentDir.Parent.Parent.FullName + @"/uplang/uplang.exe";
 							Process setup = new Process();
 							setup.StartInfo.FileName = uplangPath;
 							setup.StartInfo.UseShellExecute=false;
@@ -1786,12 +1789,12 @@ namespace SetupLauncher
 							string strIdp=commonInput.SelectSingleNode("//product").Attributes["idp"].InnerText;
 							if(mod_internet_upgrade)
 							{
-								setup.StartInfo.Arguments=@"-filesystem="+'"'+INSTALLDIR + IUPGRADE+@"\LP"+'"'+" -version="+strVersConsole+" -lang="+strLang+" -product="+strIdp+ " "+'"'+ INSTALLDIR+'"'+ @" -bkp";
+								setup.StartInfo.Arguments=@"-filesystem="+'"'+INSTALLDIR + IUPGRADE+@"/LP"+'"'+" -version="+strVersConsole+" -lang="+strLang+" -product="+strIdp+ " "+'"'+ INSTALLDIR+'"'+ @" -bkp";
 								logFile.WriteLine("UPLANG Arguments=" + setup.StartInfo.Arguments);
 							}
 							else if(mod_internet_DVD)
 							{
-								setup.StartInfo.Arguments=@"-filesystem="+'"'+CDPath+@"\LP"+'"'+" -version="+strVersConsole+" -lang="+strLang+" -product="+strIdp+ " "+'"'+ INSTALLDIR+'"'+ @" -bkp";
+								setup.StartInfo.Arguments=@"-filesystem="+'"'+CDPath+@"/LP"+'"'+" -version="+strVersConsole+" -lang="+strLang+" -product="+strIdp+ " "+'"'+ INSTALLDIR+'"'+ @" -bkp";
 								logFile.WriteLine("UPLANG Arguments=" + setup.StartInfo.Arguments);
 							}
 							else
@@ -1892,11 +1895,11 @@ namespace SetupLauncher
 							setup.StartInfo.WorkingDirectory=info.DirectoryName;
 							if(mod_internet_upgrade)
 							{
-								setup.StartInfo.Arguments = @"-source "+'"'+INSTALLDIR+IUPGRADE + @"\" + getCategoryJalvefen()+'"'+" -target "+'"'+ (new DirectoryInfo(INSTALLDIR).Parent.FullName) +'"';
+								setup.StartInfo.Arguments = @"-source "+'"'+INSTALLDIR+IUPGRADE + @"/" + getCategoryJalvefen()+'"'+" -target "+'"'+ (new DirectoryInfo(INSTALLDIR).Parent.FullName) +'"';
 							}
 							else
 							{
-								setup.StartInfo.Arguments = @"-source "+'"'+info.DirectoryName+@"\idc3"+'"'+" -target "+'"'+ (new DirectoryInfo(INSTALLDIR).Parent.FullName) +'"';
+								setup.StartInfo.Arguments = @"-source "+'"'+info.DirectoryName+@"/idc3"+'"'+" -target "+'"'+ (new DirectoryInfo(INSTALLDIR).Parent.FullName) +'"';
 							}
 							
 							this.runProcess(setup);
@@ -1934,9 +1937,9 @@ namespace SetupLauncher
 					}
 
 					DirectoryInfo currentDir = new DirectoryInfo(Application.StartupPath);
-					string pathToSetting = currentDir.Parent.Parent.Parent.FullName + @"\bancadati\settings.ini";
-					string pathToSettingNew = currentDir.Parent.Parent.Parent.FullName + @"\bancadati\settings.ini.new";
-					string pathToFixsettings = currentDir.Parent.FullName + @"\fixsettings.exe";
+					string pathToSetting = currentDir.Parent.Parent.Parent.FullName + @"/bancadati/settings.ini";
+					string pathToSettingNew = currentDir.Parent.Parent.Parent.FullName + @"/bancadati/settings.ini.new";
+					string pathToFixsettings = currentDir.Parent.FullName + @"/fixsettings.exe";
 					// After the aligner, fixsettings merges settings.ini.new into settings.ini,
 					// only when all three files exist. A negative exit code opens its log.
 					if(File.Exists(pathToFixsettings) && File.Exists(pathToSettingNew) && File.Exists(pathToSetting))
@@ -1953,15 +1956,15 @@ namespace SetupLauncher
 						this.WindowState = FormWindowState.Normal;
 						this.TopMost = true;
 						this.TopMost=false;
-						int exitValue = fixsettings.ExitCode;
+						int exitValue = (sbyte)fixsettings.ExitCode; // Unix: the exit code comes back as its low byte
 						if(exitValue<0)
 						{
 							MessageBox.Show(this,"Error "+exitValue.ToString()+": fixsettings.exe","fixsettings",MessageBoxButtons.OK,MessageBoxIcon.Error);
-							if(File.Exists(currentDir.Parent.FullName+@"\fixsettings.log"))
+							if(File.Exists(currentDir.Parent.FullName+@"/fixsettings.log"))
 							{
 								Process notepad = new Process();
 								notepad.StartInfo.FileName="notepad";
-								notepad.StartInfo.Arguments = currentDir.Parent.FullName+@"\fixsettings.log";
+								notepad.StartInfo.Arguments = currentDir.Parent.FullName+@"/fixsettings.log";
 								notepad.Start();
 							}
 						}
@@ -1997,7 +2000,7 @@ namespace SetupLauncher
 						{
 							if(isPegasoMobile() || isAxone3()) 
 							{
-								string pathUSB_setup = INSTALLDIR + @"\Common\USB_setup\Setup.exe";
+								string pathUSB_setup = INSTALLDIR + @"/Common/USB_setup/Setup.exe";
 								if(File.Exists(pathUSB_setup))
 								{
 									setup1.StartInfo.FileName = pathUSB_setup;
@@ -2030,7 +2033,7 @@ namespace SetupLauncher
 							}
 							else
 							{
-								string pathUSB = INSTALLDIR + @"\Common\USB_inst\DPInst.exe";
+								string pathUSB = INSTALLDIR + @"/Common/USB_inst/DPInst.exe";
 								if(File.Exists(pathUSB))
 								{
 									logFile.WriteLine("lancio DPinst");
@@ -2064,6 +2067,7 @@ namespace SetupLauncher
 						}
 						else
 						{
+							setup1.StartInfo.Arguments = param;
 							runProcess(setup1);
 							this.WindowState = FormWindowState.Normal;
                             this.TopMost = true;
@@ -2209,7 +2213,7 @@ namespace SetupLauncher
 		private void label1_Click(object sender, System.EventArgs e)
 		{
 			logFile.WriteLine("CLICK START");
-			string tim_path = PATH_TO_STARTUPFOLDER + @"\rmp.lnk";		
+			string tim_path = PATH_TO_STARTUPFOLDER + @"/rmp.lnk";		
 			bool exists_tim_link = System.IO.File.Exists(tim_path);
 			if(exists_tim_link && UplangOK)
 			{
@@ -2218,14 +2222,14 @@ namespace SetupLauncher
 			}
 
 			Process nextStart = new Process();
-			string pathEXE = INSTALLDIR + @"\bancadati";			
-			nextStart.StartInfo.FileName = pathEXE+@"\start.exe";
+			string pathEXE = INSTALLDIR + @"/bancadati";			
+			nextStart.StartInfo.FileName = pathEXE+@"/start.exe";
 			logFile.WriteLine("CLICK START: setup.StartInfo.FileName = "+nextStart.StartInfo.FileName);
 			nextStart.StartInfo.WorkingDirectory = pathEXE;
 			nextStart.StartInfo.UseShellExecute=false;
 			string appPath = this.GetEnvironmentVariables();
 			appPath = appPath.ToLower(Thread.CurrentThread.CurrentUICulture);
-			string pathEnv = nextStart.StartInfo.EnvironmentVariables["path"].ToLower(Thread.CurrentThread.CurrentUICulture);
+			string pathEnv = nextStart.StartInfo.EnvironmentVariables["PATH"].ToLower(Thread.CurrentThread.CurrentUICulture);
 			if(pathEnv.ToLower(Thread.CurrentThread.CurrentUICulture).IndexOf(appPath)>=0)
 			{
 				pathEnv=pathEnv.Replace(appPath,"");
@@ -2234,10 +2238,10 @@ namespace SetupLauncher
 			{
 				pathEnv=pathEnv.Replace(";;",";");
 			}
-			appPath=appPath+";"+pathEnv;
+			appPath=appPath+Path.PathSeparator+pathEnv;
 			//così sposta a inizio
-			nextStart.StartInfo.EnvironmentVariables.Remove("path");
-			nextStart.StartInfo.EnvironmentVariables.Add("path",appPath);
+			nextStart.StartInfo.EnvironmentVariables.Remove("PATH");
+			nextStart.StartInfo.EnvironmentVariables.Add("PATH",appPath);
 			try
 			{
                 if (isPC())
@@ -2262,7 +2266,7 @@ namespace SetupLauncher
 
 		private void label2_Click(object sender, System.EventArgs e)
 		{
-			string tim_path = PATH_TO_STARTUPFOLDER + @"\rmp.lnk";		
+			string tim_path = PATH_TO_STARTUPFOLDER + @"/rmp.lnk";		
 			bool exists_tim_link = System.IO.File.Exists(tim_path);
 			if(exists_tim_link && UplangOK)
 			{
@@ -2288,7 +2292,7 @@ namespace SetupLauncher
 			try
 			{
 				Microsoft.Win32.RegistryKey rk1;
-				Microsoft.Win32.RegistryKey local = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,"");
+				Microsoft.Win32.RegistryKey local = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,Microsoft.Win32.RegistryView.Default);
 				rk1 = local.OpenSubKey(PATHIDC3);
 				if(rk1 == null)
 				{
@@ -2318,7 +2322,7 @@ namespace SetupLauncher
 			try
 			{
 				Microsoft.Win32.RegistryKey rk1;
-				Microsoft.Win32.RegistryKey local = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,"");
+				Microsoft.Win32.RegistryKey local = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,Microsoft.Win32.RegistryView.Default);
 				rk1 = local.OpenSubKey(PATHIDC3);
 				if(rk1 == null)
 				{
@@ -2348,7 +2352,7 @@ namespace SetupLauncher
 			try
 			{
 				Microsoft.Win32.RegistryKey rk1;
-				Microsoft.Win32.RegistryKey local = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,"");
+				Microsoft.Win32.RegistryKey local = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,Microsoft.Win32.RegistryView.Default);
 				rk1 = local.OpenSubKey(PATHIDC3);
 				if(rk1 == null)
 				{
@@ -2377,7 +2381,7 @@ namespace SetupLauncher
 			try
 			{
 				Microsoft.Win32.RegistryKey rk1;
-				Microsoft.Win32.RegistryKey local = Microsoft.Win32.RegistryKey.OpenRemoteBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,"");
+				Microsoft.Win32.RegistryKey local = Microsoft.Win32.RegistryKey.OpenBaseKey(Microsoft.Win32.RegistryHive.LocalMachine,Microsoft.Win32.RegistryView.Default);
 				rk1 = local.OpenSubKey(PATHIDC3);
 				if(rk1 == null)
 				{
