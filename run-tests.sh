@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 if [ "${SKIP_INSTALL:-}" != 1 ]; then
   export DEBIAN_FRONTEND=noninteractive
   apt-get update -qq
-  apt-get install -y -qq mono-complete xvfb xauth locales gcc make sqlite3 > /dev/null
+  apt-get install -y -qq mono-complete xvfb xauth locales gcc make sqlite3 python3-pyftpdlib > /dev/null
 fi
 # The ANSI-to-UTF-8 jobs run under a Latin-1 locale, as on the Windows machines they came from.
 locale -a 2>/dev/null | grep -qi '^it_IT.iso88591$' || localedef -i it_IT -f ISO-8859-1 it_IT.ISO-8859-1

@@ -32,7 +32,7 @@ namespace ReadReports
         public static string sLanguage = "";
         public static string sKeyHASP = "";
         public static string strAppPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-        public static string strStartPath = "..\\..\\bancadati\\";
+        public static string strStartPath = "../../bancadati/";
 
         public static int iDemoStatus = -1;
         public static int iDemoBytes = 0;
@@ -228,28 +228,28 @@ namespace ReadReports
             lblFile.Hide();
             textBoxServizioFtp.Hide();
 
-            if (!Directory.Exists(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc\\"))
-                Directory.CreateDirectory(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc\\");
+            if (!Directory.Exists(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc/"))
+                Directory.CreateDirectory(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc/");
 
-            if (!Directory.Exists(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\archive\\"))
-                Directory.CreateDirectory(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\archive\\"); 
+            if (!Directory.Exists(strStartPath + sTypeVehicle + "/" + sLanguage + "/archive/"))
+                Directory.CreateDirectory(strStartPath + sTypeVehicle + "/" + sLanguage + "/archive/"); 
             
-            if (!Directory.Exists(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash\\"))
-                Directory.CreateDirectory(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash\\");
+            if (!Directory.Exists(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash/"))
+                Directory.CreateDirectory(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash/");
 
-            DirectoryInfo dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc\\");
+            DirectoryInfo dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc/");
             if (dExtPath.GetDirectories("*").Length > 0)
                 btnExtDisc.Enabled = true;
             else
                 btnExtDisc.Enabled = false;
 
-            dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\archive\\");
+            dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/archive/");
             if (dExtPath.GetDirectories("*").Length > 0)
                 btnArchive.Enabled = true;
             else
                 btnArchive.Enabled = false;
 
-            dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash\\");
+            dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash/");
             if (dExtPath.GetDirectories("*").Length > 0)
                 btnTrash.Enabled = true;
             else
@@ -405,7 +405,7 @@ namespace ReadReports
 
             try
             {
-                ProcessStartInfo myProcStart = new ProcessStartInfo("..\\wincdftp\\connect.exe");
+                ProcessStartInfo myProcStart = new ProcessStartInfo("../wincdftp/connect.exe");
                 myProcStart.WindowStyle = ProcessWindowStyle.Normal;
                 myProcStart.Arguments = "-disconnect";
                 Process.Start(myProcStart);
@@ -430,8 +430,8 @@ namespace ReadReports
             for (int i = 0; i < listBox.Items.Count; i++)
             {
                 string tmpDir = (string)listBox.Items[i].Tag;
-                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf('\\'));
-                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf('\\') + 1);
+                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                 iniFile.WriteIni("BollettiniLetti", tmpDir, (listBox.Items[i].ImageIndex).ToString());
             }
 
@@ -1227,8 +1227,8 @@ namespace ReadReports
             for (int i = 0; i < listBox.Items.Count; i++)
             {
                 string tmpDir = (string)listBox.Items[i].Tag;
-                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf('\\'));
-                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf('\\') + 1);
+                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                 iniFile.WriteIni("BollettiniLetti", tmpDir, (listBox.Items[i].ImageIndex).ToString());
             }
 
@@ -1281,13 +1281,13 @@ namespace ReadReports
                     DirectoryInfo dExtPath = null;
 
                     if (bArchive)
-                        dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\archive\\");
+                        dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/archive/");
 
                     if (bExtDisc)
-                        dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc\\");
+                        dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc/");
 
                     if (bTrash)
-                        dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash\\");
+                        dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash/");
 
                     DirectoryInfo[] dSub = dExtPath.GetDirectories("*");
                     for (int i = 0; i < dSub.Length; i++)
@@ -1342,19 +1342,19 @@ namespace ReadReports
 
             if (!bViewerOn)
             {
-                DirectoryInfo dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc\\");
+                DirectoryInfo dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc/");
                 if (dExtPath.GetDirectories("*").Length > 0)
                     btnExtDisc.Enabled = true;
                 else
                     btnExtDisc.Enabled = false;
 
-                dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\archive\\");
+                dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/archive/");
                 if (dExtPath.GetDirectories("*").Length > 0)
                     btnArchive.Enabled = true;
                 else
                     btnArchive.Enabled = false;
 
-                dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash\\");
+                dExtPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash/");
                 if (dExtPath.GetDirectories("*").Length > 0)
                     btnTrash.Enabled = true;
                 else
@@ -1373,11 +1373,11 @@ namespace ReadReports
                 for (int i = 0; i < listBox.SelectedIndices.Count; )
                 {
                     string strDir = (string)listBox.SelectedItems[0].Tag;
-                    iRet = Archivia(strDir.Substring(0, strDir.LastIndexOf("\\")));
-                    string tmpDir = (string)listBox.Items[i].Tag;
-                    tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf('\\'));
-                    tmpDir = tmpDir.Substring(tmpDir.LastIndexOf('\\') + 1);
-                    iniFile.WriteIni("BollettiniLetti", tmpDir, (listBox.Items[i].ImageIndex).ToString());
+                    iRet = Archivia(strDir.Substring(0, strDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar)));
+                    string tmpDir = (string)listBox.SelectedItems[0].Tag;
+                    tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                    tmpDir = tmpDir.Substring(tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
+                    iniFile.WriteIni("BollettiniLetti", tmpDir, (listBox.SelectedItems[0].ImageIndex).ToString());
                     listBox.Items.RemoveAt(listBox.SelectedIndices[i]);
                 }
 
@@ -1523,11 +1523,11 @@ namespace ReadReports
             {
                 s = new ZipInputStream(File.OpenRead(sFile));
                 ZipEntry theEntry = s.GetNextEntry();
-                if (!Directory.Exists("tmp\\" + sFile.Substring(0, sFile.IndexOf(".zip"))))
-                    Directory.CreateDirectory("tmp\\" + sFile.Substring(0, sFile.IndexOf(".zip")));
+                if (!Directory.Exists("tmp/" + sFile.Substring(0, sFile.IndexOf(".zip"))))
+                    Directory.CreateDirectory("tmp/" + sFile.Substring(0, sFile.IndexOf(".zip")));
 
-                string sDirOut = "tmp\\" + sFile.Substring(0, sFile.IndexOf(".zip"));
-                string sDirOutFull = System.IO.Path.GetFullPath(sDirOut).TrimEnd('\\') + "\\";
+                string sDirOut = "tmp/" + sFile.Substring(0, sFile.IndexOf(".zip"));
+                string sDirOutFull = System.IO.Path.GetFullPath(sDirOut).TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
 
                 while (theEntry != null)
                 {
@@ -1536,12 +1536,12 @@ namespace ReadReports
                     
 	                string directoryName = System.IO.Path.GetDirectoryName(theEntry.Name);
 
-                    string sTarget = System.IO.Path.GetFullPath(sDirOut + "\\" + theEntry.Name);
+                    string sTarget = System.IO.Path.GetFullPath(sDirOut + "/" + theEntry.Name);
                     if (!sTarget.StartsWith(sDirOutFull, StringComparison.OrdinalIgnoreCase))
                         throw new IOException(theEntry.Name);
 
                     if (directoryName != String.Empty)
-                        Directory.CreateDirectory(directoryName);
+                        Directory.CreateDirectory(sDirOut + "/" + directoryName);
 
                     streamWriter = File.Create(sTarget);
                     DecompressStream(s, streamWriter);
@@ -1555,8 +1555,8 @@ namespace ReadReports
                 MessageBox.Show(rm.GetString("ID_BOLLETTIN_ERROR", ci), rm.GetString("ID_ERRORE", ci), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 if (s != null)
                     s.Close();
-                if (Directory.Exists("tmp\\" + sFile.Substring(0, sFile.IndexOf(".zip"))))
-                    Directory.Delete("tmp\\" + sFile.Substring(0, sFile.IndexOf(".zip")), true);
+                if (Directory.Exists("tmp/" + sFile.Substring(0, sFile.IndexOf(".zip"))))
+                    Directory.Delete("tmp/" + sFile.Substring(0, sFile.IndexOf(".zip")), true);
                 return;
             }
         }
@@ -1626,7 +1626,7 @@ namespace ReadReports
                         {
                             if (fileList[ii].Name.IndexOf("_VE_") > -1)
                             {
-                                bCens = IsFilePresent(fileList[ii].Name, strStartPath + sTypeVehicle + "\\vehiclesn");
+                                bCens = IsFilePresent(fileList[ii].Name, strStartPath + sTypeVehicle + "/vehiclesn");
                                 bCensExt=false;
                             }
                             if (bCensExt && fileList[ii].Name.IndexOf("_IM_") > -1)
@@ -1640,23 +1640,23 @@ namespace ReadReports
                 }
                 if (bCens)
                 {
-                    Archivia(sDirScheda, strStartPath + sTypeVehicle + "\\" + sLanguageArchive + "\\ext\\", strStartPath + sTypeVehicle + "\\" + sLanguageArchive + "\\ext\\bin\\");
+                    Archivia(sDirScheda, strStartPath + sTypeVehicle + "/" + sLanguageArchive + "/ext/", strStartPath + sTypeVehicle + "/" + sLanguageArchive + "/ext/bin/");
                     return 0;
                 }
                 else
                 {
-                    if (!Directory.Exists(strStartPath + sTypeVehicle + "\\" + sLanguageArchive + "\\ext_disc\\"))
-                        Directory.CreateDirectory(strStartPath + sTypeVehicle + "\\" + sLanguageArchive + "\\ext_disc\\");
-                    string nameOnly = sDirScheda.Substring(sDirScheda.LastIndexOf("\\"));
+                    if (!Directory.Exists(strStartPath + sTypeVehicle + "/" + sLanguageArchive + "/ext_disc/"))
+                        Directory.CreateDirectory(strStartPath + sTypeVehicle + "/" + sLanguageArchive + "/ext_disc/");
+                    string nameOnly = sDirScheda.Substring(sDirScheda.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
                     if (bCensExt)
                     {
-                        Directory.Move(sDirScheda, strStartPath + sTypeVehicle + "\\" + sLanguageArchive + "\\archive\\" + sDirScheda.Substring(sDirScheda.LastIndexOf('\\')));
+                        Directory.Move(sDirScheda, strStartPath + sTypeVehicle + "/" + sLanguageArchive + "/archive/" + sDirScheda.Substring(sDirScheda.LastIndexOf(System.IO.Path.DirectorySeparatorChar)));
                         btnArchive.Enabled = true;
                         return 2;
                     }
                     else
                     {
-                        Directory.Move(sDirScheda, strStartPath + sTypeVehicle + "\\" + sLanguageArchive + "\\ext_disc\\" + sDirScheda.Substring(sDirScheda.LastIndexOf('\\')));
+                        Directory.Move(sDirScheda, strStartPath + sTypeVehicle + "/" + sLanguageArchive + "/ext_disc/" + sDirScheda.Substring(sDirScheda.LastIndexOf(System.IO.Path.DirectorySeparatorChar)));
                         btnExtDisc.Enabled = true;
                         return 1;
                     }
@@ -1706,7 +1706,7 @@ namespace ReadReports
         {
             try
             {
-                DirectoryInfo dirStart = new DirectoryInfo("tmp\\" + sDirTmp);
+                DirectoryInfo dirStart = new DirectoryInfo("tmp/" + sDirTmp);
                 FileInfo[] fInfo = dirStart.GetFiles("*.tit");
 
                 return RetriveTitoliXml(fInfo[0].FullName, "titolo");
@@ -1728,26 +1728,26 @@ namespace ReadReports
                 for (int i = 0; i < listBox.SelectedIndices.Count; )
                 {
                     string strDir = (string)listBox.SelectedItems[0].Tag;
-                    string selectedDir = strDir.Substring(strDir.LastIndexOf('\\') + 1, strDir.LastIndexOf("_SC_") - (strDir.LastIndexOf('\\') + 1));
+                    string selectedDir = strDir.Substring(strDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, strDir.LastIndexOf("_SC_") - (strDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1));
                     if (!bTrash)
                     {
-                        DirectoryInfo dirStart = new DirectoryInfo(strDir.Substring(0, strDir.LastIndexOf("\\")));
+                        DirectoryInfo dirStart = new DirectoryInfo(strDir.Substring(0, strDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar)));
                         FileInfo[] fInfo = dirStart.GetFiles("*.tit");
                         string sLanguageArchive = RetriveTitoliXml(fInfo[0].FullName, "lingua");
                         if (sLanguageArchive == "")
                         {
                             sLanguageArchive = sLanguage;
                         }
-                        if (Directory.Exists(strStartPath + sTypeVehicle + "\\" + sLanguageArchive + "\\ext_trash\\" + selectedDir))
-                            Directory.Delete(strStartPath + sTypeVehicle + "\\" + sLanguageArchive + "\\ext_trash\\" + selectedDir);
-                        Directory.Move(strDir.Substring(0, strDir.LastIndexOf("\\")), strStartPath + sTypeVehicle + "\\" + sLanguageArchive + "\\ext_trash\\" + selectedDir);
+                        if (Directory.Exists(strStartPath + sTypeVehicle + "/" + sLanguageArchive + "/ext_trash/" + selectedDir))
+                            Directory.Delete(strStartPath + sTypeVehicle + "/" + sLanguageArchive + "/ext_trash/" + selectedDir);
+                        Directory.Move(strDir.Substring(0, strDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar)), strStartPath + sTypeVehicle + "/" + sLanguageArchive + "/ext_trash/" + selectedDir);
                         if (!bArchive && !bExtDisc)
                             btnTrash.Enabled = true;
                         iniFile.WriteIni("BollettiniLetti", selectedDir, (listBox.SelectedItems[0].ImageIndex).ToString());
                     }
                     else
                     {
-                        Directory.Delete(strDir.Substring(0, strDir.LastIndexOf("\\")), true);
+                        Directory.Delete(strDir.Substring(0, strDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar)), true);
                         iniFile.DeleteIni("BollettiniLetti", selectedDir);
                     }
                     listBox.Items.RemoveAt(listBox.SelectedIndices[i]);
@@ -1975,11 +1975,11 @@ namespace ReadReports
                     ftpNameFiles.Add(fFtpFile);
                 }
 
-                RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\reportsn", false);
-                RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext", false);
-                RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc", false);
-                RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash", false);
-                RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\archive", false);
+                RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/reportsn", false);
+                RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext", false);
+                RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc", false);
+                RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash", false);
+                RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/archive", false);
 
                 RipList("tmp", false);
 
@@ -2009,7 +2009,7 @@ namespace ReadReports
 
                         iDemoStatus = 1;
                         iDemoBytes = 0;
-                        File.Copy("Bollettini\\" + fFtpFile.name, fFtpFile.name, true);
+                        File.Copy("Bollettini/" + fFtpFile.name, fFtpFile.name, true);
                         for (;;)
                         {
                             int iValue = (int)((nSize + iDemoBytes) * 100 / nTotalSize);
@@ -2049,7 +2049,7 @@ namespace ReadReports
                             File.Delete(fFtpFile.name);
 
                             string nameDir = fFtpFile.name.Substring(0, fFtpFile.name.IndexOf(".zip"));
-                            DirectoryInfo tmpDirInfo = new DirectoryInfo("tmp\\" + nameDir);
+                            DirectoryInfo tmpDirInfo = new DirectoryInfo("tmp/" + nameDir);
                             if (tmpDirInfo.Exists)
                             {
                                 FileInfo[] tmpFile = tmpDirInfo.GetFiles("*_SC_*.rar");
@@ -2108,7 +2108,7 @@ namespace ReadReports
                 case 0:
                     timer1.Enabled = false;
                     if (bAutoStart)
-                        DemoFunction();
+                        BeginInvoke(new MethodInvoker(DemoFunction)); // after the tick: Mono fires no nested timer1 ticks inside it
                     break;
                 case 1:
                     timer1.Enabled = false;
@@ -2133,7 +2133,7 @@ namespace ReadReports
             try
             {
                 Rectangle workingArea = Screen.PrimaryScreen.Bounds;
-                ProcessStartInfo myProcStart = new ProcessStartInfo("..\\viewer\\viewer.exe");
+                ProcessStartInfo myProcStart = new ProcessStartInfo("../viewer/viewer.exe");
                 myProcStart.WindowStyle = ProcessWindowStyle.Normal;
                 myProcStart.Arguments = "\"" + listBox.SelectedItems[0].Tag + "\" -v -x " + (Location.X + treeView1.Location.X) + " -y " + (Location.Y + treeView1.Location.Y) + " -w 646 -h 424";
                 myProcess = Process.Start(myProcStart);
@@ -2180,7 +2180,7 @@ namespace ReadReports
             try
             {
                 ReadReports.WSBollettiniTecnici.WSBollettiniTecnici WS = new ReadReports.WSBollettiniTecnici.WSBollettiniTecnici();
-                WS.Url = "https://bulletins.example/WebService/WSBollettiniTecnici.asmx";
+                WS.Url = global::ReadReports.Properties.Settings.Default.ReadReports_WSBollettiniTecnici_WSBollettiniTecnici;
                 string key = frmMainSe.sKeyHASP;
                 string lang = frmMainSe.sLanguage;
                 string product = frmMainSe.sTypeVehicle;
@@ -2226,11 +2226,11 @@ namespace ReadReports
                     ftpNameFiles.Add(fFtpFile);
             }
 
-            RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\reportsn", false);
-            RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext", false);
-            RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc", false);
-            RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash", false);
-            RipList(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\archive", false);
+            RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/reportsn", false);
+            RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext", false);
+            RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc", false);
+            RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash", false);
+            RipList(strStartPath + sTypeVehicle + "/" + sLanguage + "/archive", false);
 
             RipList("tmp", false);
 
@@ -2247,7 +2247,7 @@ namespace ReadReports
             {
                 try
                 {
-                    ProcessStartInfo myProcStart = new ProcessStartInfo("..\\wincdftp\\connect.exe");
+                    ProcessStartInfo myProcStart = new ProcessStartInfo("../wincdftp/connect.exe");
                     myProcStart.WindowStyle = ProcessWindowStyle.Normal;
                     myProcStart.Arguments = "-connect";
                     Process tmpProcess = Process.Start(myProcStart);
@@ -2346,7 +2346,7 @@ namespace ReadReports
                                         File.Delete(fFtpFile.name);
 
                                         string nameDir = fFtpFile.name.Substring(0, fFtpFile.name.IndexOf(".zip"));
-                                        DirectoryInfo tmpDirInfo = new DirectoryInfo("tmp\\" + nameDir);
+                                        DirectoryInfo tmpDirInfo = new DirectoryInfo("tmp/" + nameDir);
                                         if (tmpDirInfo.Exists)
                                         {
                                             FileInfo[] tmpFile = tmpDirInfo.GetFiles("*_SC_*.rar");
@@ -2452,12 +2452,12 @@ namespace ReadReports
         {
             timer1.Enabled = false;
 			
-            if (Directory.Exists(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext"))
-                Directory.Delete(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext", true);
-            if (Directory.Exists(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc"))
-                Directory.Delete(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc", true);
-            if (Directory.Exists(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash"))
-                Directory.Delete(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash", true);
+            if (Directory.Exists(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext"))
+                Directory.Delete(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext", true);
+            if (Directory.Exists(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc"))
+                Directory.Delete(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc", true);
+            if (Directory.Exists(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash"))
+                Directory.Delete(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash", true);
 
             if (Directory.Exists("tmp"))
                 Directory.Delete("tmp", true);
@@ -2567,8 +2567,8 @@ namespace ReadReports
             for (int i = 0; i < listBox.Items.Count; i++)
             {
                 string tmpDir = (string)listBox.Items[i].Tag;
-                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf('\\'));
-                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf('\\') + 1);
+                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                 iniFile.WriteIni("BollettiniLetti", tmpDir, (listBox.Items[i].ImageIndex).ToString());
             }
 
@@ -2584,7 +2584,7 @@ namespace ReadReports
 
             lblSubTitolo.Text = rm.GetString("ID_BOLLETTIN_NOT_INTEGRATED", ci);
 
-            DirectoryInfo dTmpPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_disc\\");
+            DirectoryInfo dTmpPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_disc/");
             DirectoryInfo[] dTmpSub = dTmpPath.GetDirectories("*");
             for (int i = 0; i < dTmpSub.Length; i++)
             {
@@ -2622,8 +2622,8 @@ namespace ReadReports
             for (int i = 0; i < listBox.Items.Count; i++)
             {
                 string tmpDir = (string)listBox.Items[i].Tag;
-                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf('\\'));
-                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf('\\') + 1);
+                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                 iniFile.WriteIni("BollettiniLetti", tmpDir, (listBox.Items[i].ImageIndex).ToString());
             }
             lblMessage.Text = "";
@@ -2637,7 +2637,7 @@ namespace ReadReports
 
             lblSubTitolo.Text = rm.GetString("ID_ARCH", ci);
 
-            DirectoryInfo dTmpPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\archive\\");
+            DirectoryInfo dTmpPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/archive/");
             DirectoryInfo[] dTmpSub = dTmpPath.GetDirectories("*");
             for (int i = 0; i < dTmpSub.Length; i++)
             {
@@ -2675,8 +2675,8 @@ namespace ReadReports
             for (int i = 0; i < listBox.Items.Count; i++)
             {
                 string tmpDir = (string)listBox.Items[i].Tag;
-                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf('\\'));
-                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf('\\') + 1);
+                tmpDir = tmpDir.Substring(0, tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar));
+                tmpDir = tmpDir.Substring(tmpDir.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1);
                 iniFile.WriteIni("BollettiniLetti", tmpDir, (listBox.Items[i].ImageIndex).ToString());
             }
             lblMessage.Text = "";
@@ -2690,7 +2690,7 @@ namespace ReadReports
 
             lblSubTitolo.Text = rm.GetString("ID_TRASH", ci);
 
-            DirectoryInfo dTmpPath = new DirectoryInfo(strStartPath + sTypeVehicle + "\\" + sLanguage + "\\ext_trash\\");
+            DirectoryInfo dTmpPath = new DirectoryInfo(strStartPath + sTypeVehicle + "/" + sLanguage + "/ext_trash/");
             DirectoryInfo[] dTmpSub = dTmpPath.GetDirectories("*");
             for (int i = 0; i < dTmpSub.Length; i++)
             {
