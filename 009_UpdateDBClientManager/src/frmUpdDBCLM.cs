@@ -438,8 +438,8 @@ namespace UpdateDBClientManager
                         MyComm3.Parameters.AddWithValue("@P2", MyItmRow["Marca"].ToString());
                         MyComm3.Parameters.AddWithValue("@P3", MyItmRow["Modello"].ToString());
                         MyComm3.Parameters.AddWithValue("@P4", MyItmRow["Motorizzazione"].ToString());
-                        MyComm3.Parameters.AddWithValue("@P5", MyItmRow["Silhouette"].ToString());
-                        MyComm3.Parameters.AddWithValue("@P6", MyItmRow["CodiceMotore"].ToString());
+                        MyComm3.Parameters.AddWithValue("@P5", MyItmRow["CodiceMotore"].ToString());
+                        MyComm3.Parameters.AddWithValue("@P6", MyItmRow["Silhouette"].ToString());
                         MyComm3.Parameters.AddWithValue("@P7", MyItmRow["Periodo"].ToString());
                         
                         // Every matching tblNewAuto row rewrites the vehicle by Targa, so with
