@@ -85,7 +85,7 @@ namespace PelmeLin
             // The path is resolved next to the executing assembly, taken from its CodeBase URI, so
             // it does not depend on the current working directory.
             System.Uri UriPath = new System.Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
-            string Path_ = Path.GetDirectoryName(UriPath.LocalPath) + "\\";
+            string Path_ = Path.GetDirectoryName(UriPath.LocalPath) + "/";
             string _pathConfigurazione = Path_ + ConfigurationSettings.AppSettings["ConfigFile"].ToString();
 
             XmlDocument doc = new System.Xml.XmlDocument();

@@ -49,9 +49,9 @@ namespace PelmeLin
 			else
 			{
 				// CodeBase is a file URI. LocalPath turns it into a normal path, and the trailing
-				// backslash lets file names be appended directly.
+				// separator lets file names be appended directly.
 				Uri UriPath = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
-				GblPath = System.IO.Path.GetDirectoryName(UriPath.LocalPath) + "\\";
+				GblPath = System.IO.Path.GetDirectoryName(UriPath.LocalPath) + "/";
 			}
 			Status = StatusClassIO.stInit;
 			_FileOU = GblPath + System.Configuration.ConfigurationSettings.AppSettings["gblFileData"].ToString();
@@ -66,7 +66,7 @@ namespace PelmeLin
 			else
 			{
 				Uri UriPath = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
-				GblPath = System.IO.Path.GetDirectoryName(UriPath.LocalPath) + "\\";
+				GblPath = System.IO.Path.GetDirectoryName(UriPath.LocalPath) + "/";
 			}
 			_Conn = ParentConnection; 
 			ConnLocale = false;
@@ -84,7 +84,7 @@ namespace PelmeLin
 			else
 			{
 				Uri UriPath = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
-				GblPath = System.IO.Path.GetDirectoryName(UriPath.LocalPath) + "\\";
+				GblPath = System.IO.Path.GetDirectoryName(UriPath.LocalPath) + "/";
 			}
 			// When the connection is made from a string it belongs to this instance, and
 			// ConnLocale tells ReadDataSingleRow to close it.

@@ -70,6 +70,9 @@ namespace PelmeLin
             {
                 if (value >= 0)
                 {
+                    // Mono's grid rebuilds its rows only when its list is reset, not for the rows a
+                    // refill adds, so the list is refreshed before a row is selected.
+                    ((CurrencyManager)this.dataGrid1.BindingContext[this.dataGrid1.DataSource, this.dataGrid1.DataMember]).Refresh();
                     this.dataGrid1.Select(value);
                     this.dataGrid1.CurrentCell = new DataGridCell(0, 0);
                     // This is called directly so CurrentRowChanged fires even when the current

@@ -426,7 +426,7 @@ namespace PelmeLin
 	
 	public sealed class FileHandler
 	{
-		private const string CryptKey="CRYPT_KEY_PLACEHOLDER"; 
+		internal const string CryptKey="CRYPT_KEY_PLACEHOLDER"; 
 		
 		/// <summary>
 		/// Each line is protected on its own. Lines are decrypted until the first whose plain text

@@ -251,7 +251,7 @@ namespace PelmeLin
 
             //Variabili 
             Uri UriPath = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            string GblPath = Path.GetDirectoryName(UriPath.LocalPath) + "\\";
+            string GblPath = Path.GetDirectoryName(UriPath.LocalPath) + "/";
 
             string ConnectionStr = "";
 
@@ -653,7 +653,7 @@ namespace PelmeLin
             string PathAppConn = System.Configuration.ConfigurationSettings.AppSettings.Get("PathAppConn");
             string ConnectionStr = "";
             Uri UriPath = new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase);
-            GblPath = Path.GetDirectoryName(UriPath.LocalPath) + "\\";
+            GblPath = Path.GetDirectoryName(UriPath.LocalPath) + "/";
 
             if (PathAppConn == "")
                 ConnectionStr = "Data Source=" + GblPath + System.Configuration.ConfigurationSettings.AppSettings.Get("AppConn") + AppPathSecure;

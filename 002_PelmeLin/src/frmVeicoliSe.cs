@@ -328,7 +328,7 @@ namespace PelmeLin
 			// vehicle id takes priority over the model.
 			string id=DS.tblVeicoli.Rows[0]["idveicolo"].ToString();
 			string modello=DS.tblVeicoli.Rows[0]["VarianteVeicolo"].ToString();
-			if(id!="")
+			if(id!="0")
 			{
 				CaricaVeicoliPresenti(3,id);//cerca veicolo
 			}

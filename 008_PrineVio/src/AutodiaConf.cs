@@ -85,7 +85,7 @@ namespace PrineVio
                 // The platform product's id is read back from the catalogue and used as both the
                 // button name and the image file name under common\img.
                 string selectedInstrumentButtonName = parent.releaseXML.SelectSingleNode("//products/product[@id=\"" + parent.platform + "\"]").Attributes["id"].InnerText;
-                Image immagine = Image.FromFile(parent.INSTALLDIR + "\\common\\img\\" + selectedInstrumentButtonName + ".png");
+                Image immagine = Image.FromFile(parent.INSTALLDIR + "/common/img/" + selectedInstrumentButtonName + ".png");
                 selectedInstrument = new productImg(selectedInstrumentButtonName, immagine, parent.platform, true, parent, WizardForm.mirrored);
             }
             // productID was read before the swap above, so for instrument_018 the modules are

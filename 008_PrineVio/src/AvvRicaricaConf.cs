@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Xml;
 using Gui;
 using Gui.Wizard;
-using Gui.Buttons;
 
 using System.Threading;
 
@@ -55,9 +54,7 @@ namespace PrineVio
                     selectedInstrument = "instrument_011";
 
                 string percorsoXPathComboModuli_gas = "//products/product[@id=\"" + selectedInstrument + "\"]/battery/modules/module";
-                // In the battery branch the existing panel passed in is parent.listPanelGas2, not
-                // listPanelBatt2. The result is then stored in listPanelBatt2.
-                parent.listPanelBatt2 = parent.releaseManager.caricaModuli_kit(panel, selectedInstrument, percorsoXPathComboModuli_gas, parent.listPanelGas2);
+                parent.listPanelBatt2 = parent.releaseManager.caricaModuli_kit(panel, selectedInstrument, percorsoXPathComboModuli_gas, parent.listPanelBatt2);
                 parent.listPanelBatt2 = parent.releaseManager.getLastConfig_UserProducts(parent.listPanelBatt2, "//battery//modules//module");
             }
             else
@@ -76,9 +73,8 @@ namespace PrineVio
             if (selectedInstrument.ToLower(Thread.CurrentThread.CurrentUICulture) == "instrument_018")
                 selectedInstrument = "instrument_011";
 
-            // This query always reads the battery module node, even when isBatt is false. Only the
-            // target page, module panel and saved-config path depend on isBatt.
-            string percorsoXPathComboComType2 = "//products/product[@id=\"" + selectedInstrument + "\"]/battery/modules/module[@com=\"YES\"]";
+            // The module node read follows isBatt: battery or tnet.
+            string percorsoXPathComboComType2 = "//products/product[@id=\"" + selectedInstrument + "\"]/" + (isBatt ? "battery" : "tnet") + "/modules/module[@com=\"YES\"]";
 
             if (isBatt)
             {

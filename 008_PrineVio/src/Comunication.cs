@@ -112,7 +112,7 @@ namespace PrineVio
                         if (strumento.ToUpper(System.Threading.Thread.CurrentThread.CurrentUICulture) == "instrument_005".ToUpper(System.Threading.Thread.CurrentThread.CurrentUICulture))//NWL
                         {
                             param = "-s -nwr";
-                            wf_parent.launchBTConfig(param,5);
+                            wf_parent.launchBTConfig(param,10);
                         }
 
                         if (strumento.ToUpper(System.Threading.Thread.CurrentThread.CurrentUICulture) == "instrument_040".ToUpper(System.Threading.Thread.CurrentThread.CurrentUICulture))//NXB

@@ -5,7 +5,6 @@ using System.Xml;
 
 using Gui;
 using Gui.Wizard;
-using Gui.Buttons;
 
 using System.Threading;
 
@@ -43,9 +42,7 @@ namespace PrineVio
                 selectedInstrument = "instrument_011";
 
             string percorsoXPathComboModuli_gas = "//products/product[@id=\"" + selectedInstrument + "\"]/revcounter/modules/module";
-            // The existing panel passed in is parent.listPanelGas2, while the result is stored in
-            // listPanelRC3_2.
-            parent.listPanelRC3_2 = parent.releaseManager.caricaModuli_kit(panel, selectedInstrument, percorsoXPathComboModuli_gas, parent.listPanelGas2);
+            parent.listPanelRC3_2 = parent.releaseManager.caricaModuli_kit(panel, selectedInstrument, percorsoXPathComboModuli_gas, parent.listPanelRC3_2);
             parent.listPanelRC3_2 = parent.releaseManager.getLastConfig_UserProducts(parent.listPanelRC3_2, "//revcounter//modules//module");
         }
 

@@ -351,7 +351,7 @@ namespace PrineVio
         {
             // Same rule as Comunication.logoConUnicoStrumentoTXT_NMB, but on this instance's
             // brandy.GetID() rather than the wizard's currentLogo.
-            return ((this.brandy.GetID() == 2) || (this.brandy.GetID() == 5));
+            return ((this.brandy.GetID() == "2") || (this.brandy.GetID() == "5"));
         }
 
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Xml;
 
 using PrineVio.Configurations;
-using PrineVio.Conf_Manager;
 using Gui.Wizard;
 
 

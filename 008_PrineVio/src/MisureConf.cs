@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 
 using PrineVio.Configurations;
-using PrineVio.Conf_Manager;
 using Gui.Wizard;
 namespace PrineVio
 {

@@ -164,7 +164,7 @@ namespace PrineVio
 			{
 					
 				Process proc = new Process();
-				proc.StartInfo.FileName = INSTALLDIR+"\\common\\checkbt\\CheckBT.exe";
+				proc.StartInfo.FileName = INSTALLDIR+"/common/checkbt/CheckBT.exe";
 				proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 				proc.Start();
 				// The form is topmost only while the wizard waits for the tool to exit.
@@ -175,7 +175,7 @@ namespace PrineVio
 			}
 			catch(Exception e)
 			{
-				MessageBox.Show(INSTALLDIR+"\\common\\checkbt\\CheckBT.exe");
+				MessageBox.Show(INSTALLDIR+"/common/checkbt/CheckBT.exe");
 				MessageBox.Show(e.ToString());
 				return -1;
 			}
@@ -184,7 +184,7 @@ namespace PrineVio
 
         /// <summary>
         /// Pairs a device through the configurator picked by the CheckBT exit code (1, 2 or 3) and,
-        /// on success, marks product codProd (0 to 9) as already configured. Returns true only when
+        /// on success, marks product codProd (0 to 10) as already configured. Returns true only when
         /// the configurator exits with 1 or 2.
         /// </summary>
         public bool launchBTConfig(string param, int codProd)
@@ -198,9 +198,9 @@ namespace PrineVio
 
                 switch (ret)
                 {
-                    case 1: nomefile = "..\\btConfig\\MSBtConfig.exe"; break;
-                    case 2: nomefile = "..\\btConfig\\BtConfig.exe"; break;
-					case 3: nomefile = "..\\btConfig\\tbtconfig.exe"; break;
+                    case 1: nomefile = "../btConfig/MSBtConfig.exe"; break;
+                    case 2: nomefile = "../btConfig/BtConfig.exe"; break;
+					case 3: nomefile = "../btConfig/tbtconfig.exe"; break;
 
                 }
 
@@ -225,7 +225,7 @@ namespace PrineVio
                         switch (exitcode)
                         {
                             // Exit codes 1 and 2 both count as success and set the same product
-                            // flag; a codProd outside 0 to 9 sets no flag but still returns true.
+                            // flag; a codProd outside 0 to 10 sets no flag but still returns true.
                             case 1:
                                 //ritornato parametri corretti
                                 //led verde per x prodotto
@@ -239,6 +239,7 @@ namespace PrineVio
                                 if (codProd == 7) RC3_BTalreadyConfig = true;
 								if (codProd == 8) TXB_BTalreadyConfig = true;
 								if (codProd == 9) TXT_BTalreadyConfig = true;
+								if (codProd == 10) NWL_BTalreadyConfig = true;
                                 return true;
                             case 2:
                                 //ritornati parametri modificati de btconfig
@@ -253,6 +254,7 @@ namespace PrineVio
                                 if (codProd == 7) RC3_BTalreadyConfig = true;
 								if (codProd == 8) TXB_BTalreadyConfig = true;
 								if (codProd == 9) TXT_BTalreadyConfig = true;
+								if (codProd == 10) NWL_BTalreadyConfig = true;
                                 return true;
                             case 3:
                                 //ritornati parametri errati (interni al template) o letta estensione diversa da .bt
@@ -298,15 +300,15 @@ namespace PrineVio
             string categoryDir;
             if (Application.StartupPath.ToUpper((System.Threading.Thread.CurrentThread.CurrentUICulture)).LastIndexOf("DEBUG") == -1)
             {
-                categoryDir = "..\\wizard";
+                categoryDir = "../wizard";
             }
             else
             {
-                categoryDir = "..\\Debug";
+                categoryDir = "../Debug";
             }
 
-            proc.StartInfo.FileName = @"..\clientmanager\ClientManager.exe";
-            proc.StartInfo.Arguments = "-t:"+"5" + " -fs:" + categoryDir + "\\" + "ConfigurationWizard.xml";
+            proc.StartInfo.FileName = @"../clientmanager/ClientManager.exe";
+            proc.StartInfo.Arguments = "-t:"+"5" + " -fs:" + categoryDir + "/" + "ConfigurationWizard.xml";
 
             try
             {

@@ -30,7 +30,6 @@ namespace PrineVio
                 #region Ottimizzazioni da Windows Forms Designer
 
 
-                private Gui.Wizard.Wizard wizard1;
 
 
                 /// <summary>

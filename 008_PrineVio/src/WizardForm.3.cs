@@ -12,14 +12,6 @@ using System.Security.Cryptography;
 using System.Data;
 using System.Xml.Serialization;
 using System.Data.SqlClient;
-using PrineVio.recsetDataSetTableAdapters;
-using PrineVio.Gui.Win32;
-using PrineVio.Gui.Theme;
-using PrineVio.Gui;
-using PrineVio.Gui.WizardPages;
-using PrineVio.Gui.Wizard;
-using PrineVio.AdvancedAppWizard;
-using PrineVio.Gui.PageControls;
 using System.Text;
 using System.Xml.Xsl;
 
@@ -28,7 +20,6 @@ using System.IO.Compression;
 using System.Net.Mail;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using PrineVio.Properties;
 
 #endregion
 

@@ -7,15 +7,7 @@ using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Runtime.Serialization.Formatters.Soap;
 using Gui.Wizard;
-using PrineVio.SUT;
-using PrineVio.SUT.AC;
-using PrineVio.SUT.BAT;
 
-using PrineVio.ICT;
-using PrineVio.ICT.AC;
-using PrineVio.ICT.BAT;
-using PrineVio.ICT.SU;
-using AtstSystem.Config;
 
 namespace PrineVio
 {

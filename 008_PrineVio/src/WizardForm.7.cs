@@ -7,8 +7,6 @@ using Microsoft.Win32;
 using System.Management;
 using System.Text;
 using PrineVio;
-using MM.Data;
-using MultiMediaCampaign;
 using System.Data.SqlClient;
 
 namespace PrineVio

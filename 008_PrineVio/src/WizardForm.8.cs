@@ -93,7 +93,7 @@ namespace PrineVio
 		{
 
 			FileInfo fi1 = new FileInfo(Application.StartupPath);
-			string debugFile = fi1 + "\\wizard.debug";
+			string debugFile = fi1 + "/wizard.debug";
 
 			// The trace file is deleted and recreated on each start, so it only holds the current
 			// run. AutoFlush writes each line at once, so nothing is lost if the process exits
@@ -213,7 +213,7 @@ namespace PrineVio
 
             // This runs after the category switch, so for these IDs the disabling below overrides
             // the enabling above.
-            currentLogo = brandy.GetID();
+            currentLogo = Convert.ToInt32(brandy.GetID(), 16);
 
 			//setta grazie a brandy l'ID del software corrente
 			switch(currentLogo)
@@ -336,9 +336,9 @@ namespace PrineVio
 		{
 
             // The category comes from which subfolder of INSTALLDIR the wizard starts in.
-            string path_car = (INSTALLDIR+"\\car").ToLower(Thread.CurrentThread.CurrentUICulture);
-            string path_bike = (INSTALLDIR+"\\bike").ToLower(Thread.CurrentThread.CurrentUICulture);
-            string path_truck = (INSTALLDIR+"\\truck").ToLower(Thread.CurrentThread.CurrentUICulture);
+            string path_car = (INSTALLDIR+"/car").ToLower(Thread.CurrentThread.CurrentUICulture);
+            string path_bike = (INSTALLDIR+"/bike").ToLower(Thread.CurrentThread.CurrentUICulture);
+            string path_truck = (INSTALLDIR+"/truck").ToLower(Thread.CurrentThread.CurrentUICulture);
             string StartupPath = Application.StartupPath.ToLower(Thread.CurrentThread.CurrentUICulture);
 
             int res = -1;//per sapere se la wizard è qualla del multi
@@ -535,7 +535,7 @@ namespace PrineVio
 
 
 			// Only settingXML is written to disk in this method.
-			settingXML.Save(Application.StartupPath+"\\ConfigurationWizard.xml");
+			settingXML.Save(Application.StartupPath+"/ConfigurationWizard.xml");
 
 
 
@@ -582,26 +582,26 @@ namespace PrineVio
                 // With a null XmlResolver, external DTDs and entities are not fetched while
                 // loading.
                 settingXML.XmlResolver = null;
-                settingXML.Load(Application.StartupPath+"\\"+xullfilepath);
-                Trace.WriteLineIf(modedebug, "settingXML.Load OK:"+Application.StartupPath+"\\"+xullfilepath);
+                settingXML.Load(Application.StartupPath+"/"+xullfilepath);
+                Trace.WriteLineIf(modedebug, "settingXML.Load OK:"+Application.StartupPath+"/"+xullfilepath);
 
 			
 				// Besides naming the file in the error message, this path decides whether
 				// copyToCommonConfig runs at the end.
-				xullfilepath = INSTALLDIR+"\\car\\wizard\\ConfigurationWizard.xml";
-				if(File.Exists( INSTALLDIR+"\\"+"car"+"\\wizard\\ConfigurationWizard.xml" ))
+				xullfilepath = INSTALLDIR+"/car/wizard/ConfigurationWizard.xml";
+				if(File.Exists( INSTALLDIR+"/"+"car"+"/wizard/ConfigurationWizard.xml" ))
 				{
 					oldSettingXML = new XmlDocument();
 					oldSettingXML.XmlResolver = null;
-					oldSettingXML.Load(INSTALLDIR+"\\"+"car"+"\\wizard\\ConfigurationWizard.xml");
+					oldSettingXML.Load(INSTALLDIR+"/"+"car"+"/wizard/ConfigurationWizard.xml");
 				}
 
 				//registra in common ConfigurationWizard.xml
-				if( File.Exists( INSTALLDIR+"\\common\\CommonConfig.xml" ) )
+				if( File.Exists( INSTALLDIR+"/common/CommonConfig.xml" ) )
 				{
 					this.commmonConfigXML = new XmlDocument();
 					this.commmonConfigXML.XmlResolver = null;
-					this.commmonConfigXML.Load(INSTALLDIR+"\\common\\CommonConfig.xml");
+					this.commmonConfigXML.Load(INSTALLDIR+"/common/CommonConfig.xml");
 
                     // On every load, the language name in the common config is regenerated from
                     // its ISOname. The ISOname is copied into settingXML, which is saved right
@@ -611,8 +611,8 @@ namespace PrineVio
                     ((XmlNode)((XmlNode)commmonConfigXML).SelectSingleNode("//language")).Attributes["name"].InnerText = getLangNameFromISOname( iso );
                     ((XmlNode)((XmlNode)settingXML).SelectSingleNode("//language")).Attributes["ISOname"].InnerText = iso;
 
-                    settingXML.Save(Application.StartupPath+"\\ConfigurationWizard.xml");
-                    Trace.WriteLineIf(modedebug, "commmonConfigXML.Load OK:"+INSTALLDIR+"\\common\\CommonConfig.xml");
+                    settingXML.Save(Application.StartupPath+"/ConfigurationWizard.xml");
+                    Trace.WriteLineIf(modedebug, "commmonConfigXML.Load OK:"+INSTALLDIR+"/common/CommonConfig.xml");
 				}
 
                 releaseXML = new XmlDocument();
@@ -623,8 +623,8 @@ namespace PrineVio
 
                 iniXML = new XmlDocument();
                 iniXML.XmlResolver = null;
-                iniXML.Load(Application.StartupPath+"\\IniConfig.xml");
-                Trace.WriteLineIf(modedebug, "iniXML.Load OK:"+Application.StartupPath+"\\IniConfig.xml");
+                iniXML.Load(Application.StartupPath+"/IniConfig.xml");
+                Trace.WriteLineIf(modedebug, "iniXML.Load OK:"+Application.StartupPath+"/IniConfig.xml");
 
 
 			}
@@ -707,8 +707,8 @@ namespace PrineVio
             try
             {
                 RegistryKey el1;
-                // An empty machine name opens the local machine's hive.
-                RegistryKey el0 = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                // The local machine's hive in its default view.
+                RegistryKey el0 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default);
                 string registryKey = "Software\\" + brandy.GetRegistryKey () + "\\PathInstallIDC3";
                 el1 = el0.OpenSubKey(registryKey);
                 el1.GetSubKeyNames();
@@ -738,7 +738,7 @@ namespace PrineVio
             try
             {
                 RegistryKey el1;
-                RegistryKey el0 = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey el0 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default);
                 string registryKey = "Software\\" + brandy.GetRegistryKey () + "\\PathInstallIDC3";
                 el1 = el0.OpenSubKey(registryKey);
 
@@ -765,7 +765,7 @@ namespace PrineVio
             try
             {
                 RegistryKey el1;
-                RegistryKey el0 = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey el0 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default);
                 string registryKey = "Software\\" + brandy.GetRegistryKey () + "\\PathInstallIDC3";
                 el1 = el0.OpenSubKey(registryKey);
 
@@ -795,7 +795,7 @@ namespace PrineVio
             try
             {
                 RegistryKey el1;
-                RegistryKey el0 = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey el0 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default);
                 string registryKey = "Software\\" + brandy.GetRegistryKey () + "\\PathInstallIDC3";
                 el1 = el0.OpenSubKey(registryKey);
 
@@ -821,7 +821,7 @@ namespace PrineVio
             try
             {
                 RegistryKey el1;
-                RegistryKey el0 = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey el0 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Default);
                 string registryKey = "Software\\" + brandy.GetRegistryKey () + "\\PathInstallIDC3";
                 el1 = el0.OpenSubKey(registryKey);
 
@@ -892,7 +892,7 @@ namespace PrineVio
             try
             {
                 // The path is relative to the current directory, two levels up.
-                string path_settings = "..\\..\\bancadati\\settings.ini";
+                string path_settings = "../../bancadati/settings.ini";
 
                 // When the file is missing, only a message is shown and INSTALLDIR keeps its
                 // previous value. Parse errors are swallowed.

@@ -16,10 +16,10 @@ namespace PrineVio
     {
         private void showCustomerInfo()
         {
-            System.Diagnostics.Trace.WriteLineIf(modedebug, "PATH CommonConfig:  " + INSTALLDIR +"\\common\\CommonConfig.xml");
+            System.Diagnostics.Trace.WriteLineIf(modedebug, "PATH CommonConfig:  " + INSTALLDIR +"/common/CommonConfig.xml");
 			// The fields are filled only when the file exists; otherwise the text boxes keep
 			// whatever they held before.
-			if(File.Exists(INSTALLDIR +"\\common\\CommonConfig.xml"))
+			if(File.Exists(INSTALLDIR +"/common/CommonConfig.xml"))
 			{                
 				this.textBox1.Text=commmonConfigXML.SelectSingleNode("//customerInfo//ragioneSociale").InnerText;
                 this.textBox2.Text = commmonConfigXML.SelectSingleNode("//customerInfo//indirizzo").InnerText;
@@ -217,7 +217,7 @@ namespace PrineVio
         private void saveCustomerInfo()
         {
 				// salvataggio cambiamenti CustomerInfo
-				if(File.Exists(INSTALLDIR +"\\common\\CommonConfig.xml"))
+				if(File.Exists(INSTALLDIR +"/common/CommonConfig.xml"))
 				{
 
                     // CommonConfig
@@ -239,7 +239,7 @@ namespace PrineVio
                     if (this.textBox9.Text != "") commmonConfigXML.SelectSingleNode("//customerInfo/cellulare").InnerText = this.textBox9.Text.Trim();
                     if (this.textBox10.Text != "") commmonConfigXML.SelectSingleNode("//customerInfo/fax").InnerText = this.textBox10.Text.Trim();
                     if (this.textBox11.Text != "") commmonConfigXML.SelectSingleNode("//customerInfo/email").InnerText = this.textBox11.Text.Trim();
-                    commmonConfigXML.Save(INSTALLDIR + "\\common\\CommonConfig.xml");
+                    commmonConfigXML.Save(INSTALLDIR + "/common/CommonConfig.xml");
                 }
                 // OldSetting			
 				if(oldSettingXML!=null)
@@ -263,7 +263,7 @@ namespace PrineVio
                     if (this.textBox11.Text != "") oldSettingXML.SelectSingleNode("//customerInfo/email").InnerText = this.textBox11.Text.Trim();
                     // The old settings are written back under the install directory in the
                     // car\wizard folder.
-                    oldSettingXML.Save(INSTALLDIR + "\\car\\wizard\\ConfigurationWizard.xml");
+                    oldSettingXML.Save(INSTALLDIR + "/car/wizard/ConfigurationWizard.xml");
                 }
 
 				// salvataggio cambiamenti TC
@@ -349,7 +349,7 @@ namespace PrineVio
                     DirectoryInfo dirApp = new DirectoryInfo(new FileInfo(System.Windows.Forms.Application.ExecutablePath).DirectoryName);
                     // The image folder comes from the PathImage app setting of ClientManager,
                     // which sits in a sibling folder of this executable's directory.
-                    string pathTcIni = dirApp.Parent.FullName + "\\ClientManager\\ClientManager.exe.config";
+                    string pathTcIni = dirApp.Parent.FullName + "/ClientManager/ClientManager.exe.config";
                     iniXML.Load(pathTcIni);
 
                     string pathIMG = iniXML.SelectSingleNode("//appSettings/add[@key=\"PathImage\"]").Attributes["value"].InnerText;
@@ -392,7 +392,7 @@ namespace PrineVio
 						XmlDocument iniXML = new XmlDocument();
 						iniXML.XmlResolver = null;
 						DirectoryInfo dirApp = new DirectoryInfo(new FileInfo(System.Windows.Forms.Application.ExecutablePath).DirectoryName);
-					string pathTcIni = dirApp.Parent.FullName + "\\ClientManager\\ClientManager.exe.config";
+					string pathTcIni = dirApp.Parent.FullName + "/ClientManager/ClientManager.exe.config";
 					iniXML.Load(pathTcIni);
 
 					string pathIMG = iniXML.SelectSingleNode("//appSettings/add[@key=\"PathImage\"]").Attributes["value"].InnerText;
@@ -458,7 +458,7 @@ namespace PrineVio
 				XmlDocument iniXML = new XmlDocument();
 				iniXML.XmlResolver = null;
 				DirectoryInfo dirApp = new DirectoryInfo(new FileInfo(System.Windows.Forms.Application.ExecutablePath).DirectoryName);
-				string pathTcIni = dirApp.Parent.FullName + "\\ClientManager\\ClientManager.exe.config";
+				string pathTcIni = dirApp.Parent.FullName + "/ClientManager/ClientManager.exe.config";
 				iniXML.Load(pathTcIni);
 
 				string pathIMG = iniXML.SelectSingleNode("//appSettings/add[@key=\"PathImage\"]").Attributes["value"].InnerText;

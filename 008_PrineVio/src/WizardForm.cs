@@ -10,7 +10,6 @@ using System.Xml;
 using System.Diagnostics;
 using System.Management;
 using Microsoft.Win32;
-using Controls;
 using Gui.Wizard;
 using System.Resources;
 using System.Text;
@@ -282,7 +281,7 @@ namespace PrineVio
             {
                 // This path is relative to the process working directory, not to
                 // Application.StartupPath, so the result depends on how the program was started.
-                string pathFile_Ini = @"..\..\bancadati\settings.ini";
+                string pathFile_Ini = @"../../bancadati/settings.ini";
                 if (File.Exists(pathFile_Ini))
                 {
                     XmlDataDocument doc = new XmlDataDocument();
@@ -301,7 +300,7 @@ namespace PrineVio
                 // This file is loaded only to check its declared encoding; the parsed document is
                 // then discarded. If the load throws, the rest of the try block is skipped and the
                 // culture falls back to en-GB.
-                doc1.Load(Application.StartupPath + "\\ConfigurationWizard.xml");
+                doc1.Load(Application.StartupPath + "/ConfigurationWizard.xml");
                 Process myProcess;
                 // The first child of a loaded document is normally the XML declaration, so this
                 // searches its text for the encoding name. The match is case-sensitive: a
@@ -310,10 +309,10 @@ namespace PrineVio
                 if (doc1.FirstChild.InnerText.IndexOf("UTF-8") < 0)
                 {
                     myProcess = new Process();
-                    myProcess.StartInfo.FileName = Application.StartupPath + "\\ConvertToUTF8.exe";
+                    myProcess.StartInfo.FileName = Application.StartupPath + "/ConvertToUTF8.exe";
                     // The path is wrapped in quotes so the converter receives it as a single
                     // argument even when it contains spaces.
-                    myProcess.StartInfo.Arguments = "\"" + Application.StartupPath + "\\ConfigurationWizard.xml\"";
+                    myProcess.StartInfo.Arguments = "\"" + Application.StartupPath + "/ConfigurationWizard.xml\"";
 
                     // Runs the executable directly, without the shell, so FileName must be the
                     // full path to the converter.
@@ -328,12 +327,12 @@ namespace PrineVio
                 // When settings.ini is missing, DefaultRootPath is still empty, so this resolves
                 // to "\common\CommonConfig.xml" on the root of the current drive. If that load
                 // fails, the catch below runs and the common file is never converted.
-                doc2.Load(DefaultRootPath + "\\common\\CommonConfig.xml");
+                doc2.Load(DefaultRootPath + "/common/CommonConfig.xml");
                 if (doc2.FirstChild.InnerText.IndexOf("UTF-8") < 0)
                 {
                     Process myProcess2 = new Process();
-                    myProcess2.StartInfo.FileName = Application.StartupPath + "\\ConvertToUTF8.exe";
-                    myProcess2.StartInfo.Arguments = "\"" + DefaultRootPath + "\\common\\CommonConfig.xml\"";
+                    myProcess2.StartInfo.FileName = Application.StartupPath + "/ConvertToUTF8.exe";
+                    myProcess2.StartInfo.Arguments = "\"" + DefaultRootPath + "/common/CommonConfig.xml\"";
 
                     myProcess2.StartInfo.UseShellExecute = false;
                     myProcess2.Start();

@@ -1,6 +1,7 @@
 // Parte dello stand-in di System.Data.OleDb (Jet su SQLite): traduce le sole forme Jet che SQLite
 // non ha e che il codice usa. Il testo SQL del codice resta com'e'; qui si riscrive al volo:
 //   delete * from            -> delete from
+//   update t set t.c = ...   -> update t set c = ...   (SQLite non vuole il nome della tabella nel SET)
 //   a & b                    -> a || b
 //   [select ...]. AS x       -> (select ...) AS x
 //   [tabella.colonna]        -> [tabella].[colonna]
@@ -45,6 +46,9 @@ namespace System.Data.OleDb
 					return res;
 				}
 			}
+			m = Regex.Match(sql, @"^\s*update\s+" + Name + @"\s+set\b", IC);
+			if (m.Success)
+				sql = Regex.Replace(sql, @"(\bset\s+|,\s*)" + Regex.Escape(m.Groups[1].Value) + @"\.", "$1", IC);
 			string s = Regex.Replace(sql, @"^(\s*delete)\s+\*\s+(from\b)", "$1 $2", IC);
 			return new string[] { Rewrite(s, ref placeholders) };
 		}
