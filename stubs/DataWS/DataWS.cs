@@ -9,9 +9,8 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Net;
-using System.Text;
 using System.Xml;
+using static SoapServer;
 
 class DataWS
 {
@@ -22,43 +21,7 @@ class DataWS
 	{
 		string prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:8732/";
 		dir = args.Length > 1 ? args[1] : Path.Combine(Path.GetDirectoryName(typeof(DataWS).Assembly.Location), "data");
-		HttpListener l = new HttpListener();
-		l.Prefixes.Add(prefix);
-		l.Start();
-		Console.WriteLine("DataWS listening on " + prefix);
-		while (true)
-		{
-			HttpListenerContext c = l.GetContext();
-			string risposta;
-			int code = 200;
-			try
-			{
-				XmlDocument req = new XmlDocument();
-				req.Load(c.Request.InputStream);
-				XmlNamespaceManager nm = new XmlNamespaceManager(req.NameTable);
-				nm.AddNamespace("s", "http://schemas.xmlsoap.org/soap/envelope/");
-				risposta = Esegui((XmlElement)req.SelectSingleNode("/s:Envelope/s:Body/*", nm));
-			}
-			catch (Exception e)
-			{
-				code = 500;
-				risposta = "<soap:Fault><faultcode>soap:Server</faultcode><faultstring>" + System.Security.SecurityElement.Escape(e.Message) + "</faultstring></soap:Fault>";
-			}
-			byte[] b = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"><soap:Body>" + risposta + "</soap:Body></soap:Envelope>");
-			c.Response.StatusCode = code;
-			c.Response.ContentType = "text/xml; charset=utf-8";
-			c.Response.ContentLength64 = b.Length;
-			c.Response.OutputStream.Write(b, 0, b.Length);
-			c.Response.Close();
-		}
-	}
-
-	static string Par(XmlElement op, string nome)
-	{
-		foreach (XmlNode n in op.ChildNodes)
-			if (n.LocalName == nome)
-				return n.InnerText;
-		return "";
+		Serve(prefix, "DataWS", Esegui);
 	}
 
 	static string Esegui(XmlElement op)
