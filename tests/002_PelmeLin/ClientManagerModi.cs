@@ -15,26 +15,10 @@ namespace Tests
 		/// </summary>
 		public void EseguiProgramma(string args, int secondi, params Func<bool>[] steps)
 		{
-			passi = new List<Func<bool>>(steps);
-			passo = 0;
-			scadenza = DateTime.Now.AddSeconds(secondi);
-			var t = new Timer { Interval = 150 };
-			t.Tick += Tick;
-			t.Start();
-			var td = new Timer { Interval = 100 };
-			td.Tick += TickDialoghi;
-			td.Start();
-			try
+			ConPassi(delegate
 			{
 				AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(dir, "ClientManager.exe"), args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
-			}
-			finally
-			{
-				t.Stop();
-				t.Dispose();
-				td.Stop();
-				td.Dispose();
-			}
+			}, secondi, steps);
 		}
 
 		private Form Aperto(string tipo)

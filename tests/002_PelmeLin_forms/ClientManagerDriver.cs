@@ -54,6 +54,16 @@ namespace Tests
 		/// <summary>Runs Main(args) while the steps run one after the other; at most secondi.</summary>
 		public void Esegui(string args, int secondi, params Func<bool>[] steps)
 		{
+			ConPassi(delegate
+			{
+				MethodInfo main = Tipo("PelmeLin.frmMainSe").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+				main.Invoke(null, new object[] { args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries) });
+			}, secondi, steps);
+		}
+
+		/// <summary>Runs the program (run) while the steps run one after the other; at most secondi.</summary>
+		private void ConPassi(Action run, int secondi, Func<bool>[] steps)
+		{
 			passi = new List<Func<bool>>(steps);
 			passo = 0;
 			scadenza = DateTime.Now.AddSeconds(secondi);
@@ -67,8 +77,7 @@ namespace Tests
 			td.Start();
 			try
 			{
-				MethodInfo main = Tipo("PelmeLin.frmMainSe").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
-				main.Invoke(null, new object[] { args.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries) });
+				run();
 			}
 			catch (TargetInvocationException e)
 			{
