@@ -132,6 +132,7 @@ namespace Tests
 			Devices(root, "Communications Port (COM1)");
 			string output = Run(root, "Finish");
 
+			Assert.Contains("NEXT Fine", output);
 			Assert.True(File.Exists(started), output);
 			string[] lines = File.ReadAllLines(started);
 			Assert.Equal("-t:5 -fs:../wizard/ConfigurationWizard.xml", lines[0]);
@@ -371,6 +372,8 @@ namespace Tests
 			d.Tick("prodAutodia", true, "instrument_002");
 			d.Next();
 			GoTo(d, "wpFine");
+			System.Windows.Forms.Application.DoEvents();
+			Console.WriteLine("NEXT " + ((System.Windows.Forms.Control)d.Wizard.GetType().GetField("btnNext", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d.Wizard)).Text);
 			((System.Windows.Forms.CheckBox)d.Get("checkBox4")).Checked = true;
 			d.Next();
 		}

@@ -6,7 +6,7 @@ namespace Gui.Wizard
 	/// <summary>
 	/// Contenitore delle pagine di benvenuto e di fine: immagine a sinistra e titolo grande.
 	/// </summary>
-	public class InfoContainer : UserControl
+	public class InfoContainer : Panel
 	{
 		private Label lblTitle;
 		private PictureBox picImage;
