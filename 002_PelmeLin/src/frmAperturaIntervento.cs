@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using PelmeLin.DataS;
+using static PelmeLin.ControlliMaschera;
 
 namespace PelmeLin
 {
@@ -77,25 +78,6 @@ namespace PelmeLin
 		}
 
 		#region Windows Form Designer generated code
-		private Label NuovaLabel(string Nome, int x, int y)
-		{
-			Label L = new Label();
-			L.Name = Nome;
-			L.Location = new System.Drawing.Point(x, y + 3);
-			L.Size = new System.Drawing.Size(150, 18);
-			return L;
-		}
-
-		private TextBox NuovoTesto(string Nome, int x, int y, int w)
-		{
-			TextBox T = new TextBox();
-			T.Name = Nome;
-			T.BackColor = System.Drawing.Color.LightGray;
-			T.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			T.Location = new System.Drawing.Point(x, y);
-			T.Size = new System.Drawing.Size(w, 20);
-			return T;
-		}
 
 		private ComboBox NuovaCombo(string Nome, int x, int y)
 		{
@@ -112,17 +94,17 @@ namespace PelmeLin
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.lblVeicolo = new System.Windows.Forms.Label();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
-			this.lblKm = NuovaLabel("lblKm", 8, 20);
+			this.lblKm = NuovaLabel("lblKm", 8, 20, 150);
 			this.txtKm = NuovoTesto("txtKm", 160, 20, 120);
-			this.lblTipo = NuovaLabel("lblTipo", 8, 48);
+			this.lblTipo = NuovaLabel("lblTipo", 8, 48, 150);
 			this.cboTipo = NuovaCombo("cboTipo", 160, 48);
-			this.lblSegnalato = NuovaLabel("lblSegnalato", 8, 88);
+			this.lblSegnalato = NuovaLabel("lblSegnalato", 8, 88, 150);
 			this.cboSegnalato = NuovaCombo("cboSegnalato", 160, 88);
 			this.txtSegnalato = NuovoTesto("txtSegnalato", 368, 88, 248);
-			this.lblRiscontrato = NuovaLabel("lblRiscontrato", 8, 116);
+			this.lblRiscontrato = NuovaLabel("lblRiscontrato", 8, 116, 150);
 			this.cboRiscontrato = NuovaCombo("cboRiscontrato", 160, 116);
 			this.txtRiscontrato = NuovoTesto("txtRiscontrato", 368, 116, 248);
-			this.lblRisolto = NuovaLabel("lblRisolto", 8, 144);
+			this.lblRisolto = NuovaLabel("lblRisolto", 8, 144, 150);
 			this.cboRisolto = NuovaCombo("cboRisolto", 160, 144);
 			this.txtRisolto = NuovoTesto("txtRisolto", 368, 144, 248);
 			this.btnConferma = new System.Windows.Forms.Button();

@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using PelmeLin.DataS;
+using static PelmeLin.ControlliMaschera;
 
 namespace PelmeLin
 {
@@ -77,36 +78,6 @@ namespace PelmeLin
 		}
 
 		#region Windows Form Designer generated code
-		private Label NuovaLabel(string Nome, int x, int y)
-		{
-			Label L = new Label();
-			L.Name = Nome;
-			L.Location = new System.Drawing.Point(x, y + 3);
-			L.Size = new System.Drawing.Size(90, 18);
-			return L;
-		}
-
-		private TextBox NuovoTesto(string Nome, int x, int y, int w)
-		{
-			TextBox T = new TextBox();
-			T.Name = Nome;
-			T.BackColor = System.Drawing.Color.LightGray;
-			T.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			T.Location = new System.Drawing.Point(x, y);
-			T.Size = new System.Drawing.Size(w, 20);
-			return T;
-		}
-
-		private Button NuovoBottone(string Nome, int x, int y)
-		{
-			Button B = new Button();
-			B.Name = Nome;
-			B.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(198)), ((System.Byte)(212)), ((System.Byte)(238)));
-			B.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			B.Location = new System.Drawing.Point(x, y);
-			B.Size = new System.Drawing.Size(96, 26);
-			return B;
-		}
 
 		private void InitializeComponent()
 		{
@@ -114,36 +85,36 @@ namespace PelmeLin
 			this.rbCognome = new System.Windows.Forms.RadioButton();
 			this.rbRagSoc = new System.Windows.Forms.RadioButton();
 			this.txtCerca = NuovoTesto("txtCerca", 248, 20, 248);
-			this.btnCerca = NuovoBottone("btnCerca", 512, 17);
+			this.btnCerca = NuovoBottone("btnCerca", 512, 17, 96);
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.mGrid1 = new PelmeLin.MGrid();
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
-			this.lblCognome = NuovaLabel("lblCognome", 8, 20);
+			this.lblCognome = NuovaLabel("lblCognome", 8, 20, 90);
 			this.txtCognome = NuovoTesto("txtCognome", 100, 20, 200);
-			this.lblNome = NuovaLabel("lblNome", 316, 20);
+			this.lblNome = NuovaLabel("lblNome", 316, 20, 90);
 			this.txtNome = NuovoTesto("txtNome", 408, 20, 200);
-			this.lblRagSoc = NuovaLabel("lblRagSoc", 8, 46);
+			this.lblRagSoc = NuovaLabel("lblRagSoc", 8, 46, 90);
 			this.txtRagSoc = NuovoTesto("txtRagSoc", 100, 46, 508);
-			this.lblIndirizzo = NuovaLabel("lblIndirizzo", 8, 72);
+			this.lblIndirizzo = NuovaLabel("lblIndirizzo", 8, 72, 90);
 			this.txtIndirizzo = NuovoTesto("txtIndirizzo", 100, 72, 508);
-			this.lblCitta = NuovaLabel("lblCitta", 8, 98);
+			this.lblCitta = NuovaLabel("lblCitta", 8, 98, 90);
 			this.txtCitta = NuovoTesto("txtCitta", 100, 98, 200);
-			this.lblProvincia = NuovaLabel("lblProvincia", 316, 98);
+			this.lblProvincia = NuovaLabel("lblProvincia", 316, 98, 90);
 			this.txtProvincia = NuovoTesto("txtProvincia", 408, 98, 60);
-			this.lblCap = NuovaLabel("lblCap", 476, 98);
+			this.lblCap = NuovaLabel("lblCap", 476, 98, 90);
 			this.lblCap.Size = new System.Drawing.Size(40, 18);
 			this.txtCap = NuovoTesto("txtCap", 520, 98, 88);
-			this.lblNazione = NuovaLabel("lblNazione", 8, 124);
+			this.lblNazione = NuovaLabel("lblNazione", 8, 124, 90);
 			this.cboNazione = new System.Windows.Forms.ComboBox();
-			this.lblTelefono = NuovaLabel("lblTelefono", 316, 124);
+			this.lblTelefono = NuovaLabel("lblTelefono", 316, 124, 90);
 			this.txtTelefono = NuovoTesto("txtTelefono", 408, 124, 200);
-			this.lblCellulare = NuovaLabel("lblCellulare", 8, 150);
+			this.lblCellulare = NuovaLabel("lblCellulare", 8, 150, 90);
 			this.txtCellulare = NuovoTesto("txtCellulare", 100, 150, 200);
-			this.lblEmail = NuovaLabel("lblEmail", 316, 150);
+			this.lblEmail = NuovaLabel("lblEmail", 316, 150, 90);
 			this.txtEmail = NuovoTesto("txtEmail", 408, 150, 200);
-			this.btnNuovo = NuovoBottone("btnNuovo", 8, 448);
-			this.btnSalva = NuovoBottone("btnSalva", 112, 448);
-			this.btnElimina = NuovoBottone("btnElimina", 216, 448);
+			this.btnNuovo = NuovoBottone("btnNuovo", 8, 448, 96);
+			this.btnSalva = NuovoBottone("btnSalva", 112, 448, 96);
+			this.btnElimina = NuovoBottone("btnElimina", 216, 448, 96);
 			this.lblStato = new System.Windows.Forms.Label();
 			this.groupBox1.SuspendLayout();
 			this.groupBox2.SuspendLayout();

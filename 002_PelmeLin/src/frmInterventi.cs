@@ -6,6 +6,7 @@ using System.Data.OleDb;
 using System.IO;
 using System.Windows.Forms;
 using PelmeLin.DataS;
+using static PelmeLin.ControlliMaschera;
 
 namespace PelmeLin
 {
@@ -73,17 +74,6 @@ namespace PelmeLin
 			Griglia.Size = new System.Drawing.Size(608, h - 24);
 			Griglia.SizeInPercent = true;
 			return G;
-		}
-
-		private Button NuovoBottone(string Nome, int x, int y, int w)
-		{
-			Button B = new Button();
-			B.Name = Nome;
-			B.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(198)), ((System.Byte)(212)), ((System.Byte)(238)));
-			B.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			B.Location = new System.Drawing.Point(x, y);
-			B.Size = new System.Drawing.Size(w, 26);
-			return B;
 		}
 
 		private void InitializeComponent()

@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using PelmeLin.DataS;
+using static PelmeLin.ControlliMaschera;
 
 namespace PelmeLin
 {
@@ -90,47 +91,28 @@ namespace PelmeLin
 		}
 
 		#region Windows Form Designer generated code
-		private Label NuovaLabel(string Nome, int x, int y)
-		{
-			Label L = new Label();
-			L.Name = Nome;
-			L.Location = new System.Drawing.Point(x, y + 3);
-			L.Size = new System.Drawing.Size(120, 18);
-			return L;
-		}
-
-		private TextBox NuovoTesto(string Nome, int x, int y, int w)
-		{
-			TextBox T = new TextBox();
-			T.Name = Nome;
-			T.BackColor = System.Drawing.Color.LightGray;
-			T.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			T.Location = new System.Drawing.Point(x, y);
-			T.Size = new System.Drawing.Size(w, 20);
-			return T;
-		}
 
 		private void InitializeComponent()
 		{
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.lblModello = new System.Windows.Forms.Label();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
-			this.lblTarga = NuovaLabel("lblTarga", 8, 20);
+			this.lblTarga = NuovaLabel("lblTarga", 8, 20, 120);
 			this.txtTarga = NuovoTesto("txtTarga", 136, 20, 160);
-			this.lblTelaio = NuovaLabel("lblTelaio", 312, 20);
+			this.lblTelaio = NuovaLabel("lblTelaio", 312, 20, 120);
 			this.txtTelaio = NuovoTesto("txtTelaio", 440, 20, 176);
-			this.lblDataImm = NuovaLabel("lblDataImm", 8, 46);
+			this.lblDataImm = NuovaLabel("lblDataImm", 8, 46, 120);
 			this.txtDataImm = NuovoTesto("txtDataImm", 136, 46, 160);
-			this.lblNote = NuovaLabel("lblNote", 8, 72);
+			this.lblNote = NuovaLabel("lblNote", 8, 72, 120);
 			this.txtNote = NuovoTesto("txtNote", 136, 72, 480);
 			this.groupBox3 = new System.Windows.Forms.GroupBox();
-			this.lblCognome = NuovaLabel("lblCognome", 8, 20);
+			this.lblCognome = NuovaLabel("lblCognome", 8, 20, 120);
 			this.txtCognome = NuovoTesto("txtCognome", 136, 20, 160);
-			this.lblNome = NuovaLabel("lblNome", 312, 20);
+			this.lblNome = NuovaLabel("lblNome", 312, 20, 120);
 			this.txtNome = NuovoTesto("txtNome", 440, 20, 176);
-			this.lblRagSoc = NuovaLabel("lblRagSoc", 8, 46);
+			this.lblRagSoc = NuovaLabel("lblRagSoc", 8, 46, 120);
 			this.txtRagSoc = NuovoTesto("txtRagSoc", 136, 46, 480);
-			this.lblTelefono = NuovaLabel("lblTelefono", 8, 72);
+			this.lblTelefono = NuovaLabel("lblTelefono", 8, 72, 120);
 			this.txtTelefono = NuovoTesto("txtTelefono", 136, 72, 160);
 			this.btnConferma = new System.Windows.Forms.Button();
 			this.btnAnnulla = new System.Windows.Forms.Button();

@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using PelmeLin.DataS;
+using static PelmeLin.ControlliMaschera;
 
 namespace PelmeLin
 {
@@ -70,36 +71,6 @@ namespace PelmeLin
 		}
 
 		#region Windows Form Designer generated code
-		private Label NuovaLabel(string Nome, int x, int y, int w)
-		{
-			Label L = new Label();
-			L.Name = Nome;
-			L.Location = new System.Drawing.Point(x, y + 3);
-			L.Size = new System.Drawing.Size(w, 18);
-			return L;
-		}
-
-		private TextBox NuovoTesto(string Nome, int x, int y, int w)
-		{
-			TextBox T = new TextBox();
-			T.Name = Nome;
-			T.BackColor = System.Drawing.Color.LightGray;
-			T.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			T.Location = new System.Drawing.Point(x, y);
-			T.Size = new System.Drawing.Size(w, 20);
-			return T;
-		}
-
-		private Button NuovoBottone(string Nome, int x, int y)
-		{
-			Button B = new Button();
-			B.Name = Nome;
-			B.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(198)), ((System.Byte)(212)), ((System.Byte)(238)));
-			B.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-			B.Location = new System.Drawing.Point(x, y);
-			B.Size = new System.Drawing.Size(96, 26);
-			return B;
-		}
 
 		private void InitializeComponent()
 		{
@@ -115,10 +86,10 @@ namespace PelmeLin
 			this.txtDescrizione = NuovoTesto("txtDescrizione", 272, 20, 176);
 			this.lblQuantita = NuovaLabel("lblQuantita", 456, 20, 40);
 			this.numQuantita = new System.Windows.Forms.NumericUpDown();
-			this.btnAggiungi = NuovoBottone("btnAggiungi", 8, 48);
+			this.btnAggiungi = NuovoBottone("btnAggiungi", 8, 48, 96);
 			this.mGrid1 = new PelmeLin.MGrid();
-			this.btnInvia = NuovoBottone("btnInvia", 8, 292);
-			this.btnRisposte = NuovoBottone("btnRisposte", 112, 292);
+			this.btnInvia = NuovoBottone("btnInvia", 8, 292, 96);
+			this.btnRisposte = NuovoBottone("btnRisposte", 112, 292, 96);
 			this.lblStato = NuovaLabel("lblStato", 216, 292, 416);
 			this.dgRisposte = new System.Windows.Forms.DataGrid();
 			this.groupBox1.SuspendLayout();
