@@ -501,23 +501,7 @@ namespace PrineVio
 
 		private void wpBATT1_CloseFromNext(object sender, PageEventArgs e)
 		{
-			if (countSelected(listPanelBatt1) == 0)
-			{
-				e.Page = fineFamiglia(wpBATT1);
-				return;
-			}
-			productImg scelto = getSelectedItem(listPanelBatt1);
-			battConf.setXMLinstrument(scelto, true);
-			battConf.GraficaStep2(wpBATT2, scelto.getProductID(), true);
-			if (listPanelBatt2.Length > 0)
-			{
-				e.Page = wpBATT2;
-			}
-			else
-			{
-				battConf.setXMLmodules(scelto, true);
-				e.Page = passoComAvvRicarica(true, wpBATT1);
-			}
+			avantiStrumentoAvvRicarica(true, e);
 		}
 
 		private void wpBATT1_CloseFromBack(object sender, PageEventArgs e)
@@ -548,13 +532,7 @@ namespace PrineVio
 
 		private void wpBATT3_CloseFromNext(object sender, PageEventArgs e)
 		{
-			if (nienteScelto(listPanelBatt3, wpBATT3, e)) return;
-			string strumento = getSelectedItem(listPanelBatt1).getProductID();
-			productImg com = getSelectedItem(listPanelBatt3);
-			preparaCOM(PATH_TO_BATTERY_COM, com.getProductID(), strumento, wpBATT3);
-			battConf.setXMLcom(com, strumento, true);
-			Discover();
-			e.Page = wpCOM;
+			avantiComAvvRicarica(true, e);
 		}
 
 		private void wpBATT3_CloseFromBack(object sender, PageEventArgs e)
@@ -565,6 +543,49 @@ namespace PrineVio
 		private void wpBATT3_Leave(object sender, EventArgs e)
 		{
 			wizard1.setfocusNEXT();
+		}
+
+		/// <summary>
+		/// Avanti dalla pagina dello strumento di batteria (isBatt) o tnet: senza strumento la
+		/// famiglia finisce; poi i moduli, se lo strumento ne ha, altrimenti la comunicazione.
+		/// </summary>
+		private void avantiStrumentoAvvRicarica(bool isBatt, PageEventArgs e)
+		{
+			AvvRicaricaConf conf = isBatt ? battConf : tnetConf;
+			WizardPage pagina = isBatt ? wpBATT1 : wpTNET1;
+			productImg[] strumenti = isBatt ? listPanelBatt1 : listPanelTnet1;
+			if (countSelected(strumenti) == 0)
+			{
+				e.Page = fineFamiglia(pagina);
+				return;
+			}
+			productImg scelto = getSelectedItem(strumenti);
+			conf.setXMLinstrument(scelto, isBatt);
+			conf.GraficaStep2(isBatt ? wpBATT2 : wpTNET2, scelto.getProductID(), isBatt);
+			// GraficaStep2 rifa' la lista dei moduli della famiglia
+			if ((isBatt ? listPanelBatt2 : listPanelTnet2).Length > 0)
+			{
+				e.Page = isBatt ? wpBATT2 : wpTNET2;
+			}
+			else
+			{
+				conf.setXMLmodules(scelto, isBatt);
+				e.Page = passoComAvvRicarica(isBatt, pagina);
+			}
+		}
+
+		/// <summary>Avanti dalla pagina della comunicazione di batteria (isBatt) o tnet: la porta.</summary>
+		private void avantiComAvvRicarica(bool isBatt, PageEventArgs e)
+		{
+			WizardPage pagina = isBatt ? wpBATT3 : wpTNET3;
+			productImg[] comunicazioni = isBatt ? listPanelBatt3 : listPanelTnet3;
+			if (nienteScelto(comunicazioni, pagina, e)) return;
+			string strumento = getSelectedItem(isBatt ? listPanelBatt1 : listPanelTnet1).getProductID();
+			productImg com = getSelectedItem(comunicazioni);
+			preparaCOM(isBatt ? PATH_TO_BATTERY_COM : PATH_TO_TNET_COM, com.getProductID(), strumento, pagina);
+			(isBatt ? battConf : tnetConf).setXMLcom(com, strumento, isBatt);
+			Discover();
+			e.Page = wpCOM;
 		}
 
 		/// <summary>
@@ -586,23 +607,7 @@ namespace PrineVio
 
 		private void wpTNET1_CloseFromNext(object sender, PageEventArgs e)
 		{
-			if (countSelected(listPanelTnet1) == 0)
-			{
-				e.Page = fineFamiglia(wpTNET1);
-				return;
-			}
-			productImg scelto = getSelectedItem(listPanelTnet1);
-			tnetConf.setXMLinstrument(scelto, false);
-			tnetConf.GraficaStep2(wpTNET2, scelto.getProductID(), false);
-			if (listPanelTnet2.Length > 0)
-			{
-				e.Page = wpTNET2;
-			}
-			else
-			{
-				tnetConf.setXMLmodules(scelto, false);
-				e.Page = passoComAvvRicarica(false, wpTNET1);
-			}
+			avantiStrumentoAvvRicarica(false, e);
 		}
 
 		private void wpTNET1_CloseFromBack(object sender, PageEventArgs e)
@@ -628,13 +633,7 @@ namespace PrineVio
 
 		private void wpTNET3_CloseFromNext(object sender, PageEventArgs e)
 		{
-			if (nienteScelto(listPanelTnet3, wpTNET3, e)) return;
-			string strumento = getSelectedItem(listPanelTnet1).getProductID();
-			productImg com = getSelectedItem(listPanelTnet3);
-			preparaCOM(PATH_TO_TNET_COM, com.getProductID(), strumento, wpTNET3);
-			tnetConf.setXMLcom(com, strumento, false);
-			Discover();
-			e.Page = wpCOM;
+			avantiComAvvRicarica(false, e);
 		}
 
 		private void wpTNET3_CloseFromBack(object sender, PageEventArgs e)
