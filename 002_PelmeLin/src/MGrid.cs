@@ -49,6 +49,13 @@ namespace PelmeLin
             set
             {
                 this.dataGrid1.DataMember = value;
+                // Mono's grid moves to the first row of a list before it rebuilds its rows, and
+                // stops following the current cell when rows come to a list it shows empty. So the
+                // grid is bound only while its list has rows: unbound when a refill clears it, bound
+                // again when the rows are there.
+                this.lista = (CurrencyManager)this.dataGrid1.BindingContext[this.sorgente, value];
+                this.lista.ListChanged += new ListChangedEventHandler(ListaCambiata);
+                this.ListaCambiata(null, null);
             }
         }
 
@@ -57,7 +64,19 @@ namespace PelmeLin
             set
             {
                 this.dataGrid1.DataSource = value;
+                this.sorgente = value;
             }
+        }
+
+        private object sorgente;
+        private CurrencyManager lista;
+
+        private void ListaCambiata(object sender, ListChangedEventArgs e)
+        {
+            if (this.lista.Count == 0 && this.dataGrid1.DataSource != null)
+                this.dataGrid1.SetDataBinding(null, this.dataGrid1.DataMember);
+            else if (this.lista.Count > 0 && this.dataGrid1.DataSource == null)
+                this.dataGrid1.SetDataBinding(this.sorgente, this.dataGrid1.DataMember);
         }
 
         public int RowSelect
@@ -70,9 +89,6 @@ namespace PelmeLin
             {
                 if (value >= 0)
                 {
-                    // Mono's grid rebuilds its rows only when its list is reset, not for the rows a
-                    // refill adds, so the list is refreshed before a row is selected.
-                    ((CurrencyManager)this.dataGrid1.BindingContext[this.dataGrid1.DataSource, this.dataGrid1.DataMember]).Refresh();
                     this.dataGrid1.Select(value);
                     this.dataGrid1.CurrentCell = new DataGridCell(0, 0);
                     // This is called directly so CurrentRowChanged fires even when the current

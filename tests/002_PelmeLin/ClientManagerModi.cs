@@ -28,19 +28,23 @@ namespace Tests
 			return null;
 		}
 
-		/// <summary>-t:2: the plate searched in frmRicercaSe and confirmed.</summary>
-		public string Ricerca(string targa)
+		/// <summary>-t:2: a company's vehicles searched in frmRicercaSe, the second row clicked and confirmed; its plate.</summary>
+		public string Ricerca(string azienda)
 		{
+			string seconda = "";
 			Esegui("-t:2", 20, () =>
 			{
 				Form fr = Figlio("fr");
 				if (fr == null) return false;
-				Scrivi(fr, "txtTarga", targa);
-				Chiama(fr, "btnCerca_Click");
+				((RadioButton)Campo(fr, "rbAzienda")).Checked = true;
+				Scrivi(fr, "txtCliente", azienda);
+				Chiama(fr, "btnCercaCli_Click");
+				seconda = Cella(Campo(fr, "mGrid1"), 1, 0);
+				Clicca(Campo(fr, "mGrid1"), 1, 0);
 				Chiama(fr, "btnConferma_Click");
 				return true;
 			});
-			return log.ToString();
+			return "second row: " + seconda + "\n" + log;
 		}
 
 		/// <summary>-t:2 on a vehicle with an intervention: which child opens, and for which intervention.</summary>
@@ -72,20 +76,40 @@ namespace Tests
 			return log.ToString();
 		}
 
-		/// <summary>-t:2, then Veicoli: the plates frmVeicoliSe lists, ";"-separated.</summary>
+		/// <summary>-t:2, then Veicoli: the plates frmVeicoliSe lists, ";"-separated, before and after its first row's Elimina cell is clicked.</summary>
 		public string Veicoli()
 		{
+			Form fv = null;
+			string prima = "";
+			Esegui("-t:2", 20,
+				() =>
+				{
+					Form m = Principale();
+					if (m == null || Figlio("fr") == null) return false;
+					Chiama(m, "btnVeicoli_Click");
+					return true;
+				},
+				() =>
+				{
+					fv = Figlio("fv");
+					if (fv == null || Cella(Campo(fv, "mGrid1"), 0, 0) == "") return false;
+					prima = Targhe(fv);
+					Clicca(Campo(fv, "mGrid1"), 0, 5);
+					return true;
+				},
+				() =>
+				{
+					Chiama(Principale(), "btnExit_Click");
+					return true;
+				});
+			return "veicoli: " + prima + "\ndopo: " + Targhe(fv) + "\n" + log;
+		}
+
+		private static string Targhe(Form fv)
+		{
 			string righe = "";
-			Esegui("-t:2", 20, () =>
-			{
-				Form m = Principale();
-				if (m == null || Figlio("fr") == null) return false;
-				Chiama(m, "btnVeicoli_Click");
-				foreach (DataRow r in ((DataSet)Campo(m, "DS")).Tables["tblVeicoliPresenti"].Rows) righe += r["Targa"] + ";";
-				Chiama(m, "btnExit_Click");
-				return true;
-			});
-			return "veicoli: " + righe + "\n" + log;
+			foreach (DataRow r in ((DataSet)Campo(fv, "DS")).Tables["tblVeicoliPresenti"].Rows) righe += r["Targa"] + ";";
+			return righe;
 		}
 
 		/// <summary>-t:3 -p:1: one part added to the order, the order sent; the form's status line.</summary>

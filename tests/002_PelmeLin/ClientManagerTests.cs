@@ -245,16 +245,20 @@ namespace Tests
 			}
 		}
 
-		// Job 3: the main window, a plate searched and confirmed becomes the selected vehicle.
+		// Job 3: the main window, a company's vehicles searched; the second row clicked and confirmed becomes the selected vehicle.
 		[Fact]
-		public void Ricerca_ConfirmedPlateBecomesTheSelectedVehicle()
+		public void Ricerca_ClickedRowBecomesTheSelectedVehicle()
 		{
-			D.VeicoloSelezionato("EE100EE", "P1", 0);
+			int a = D.VeicoloSelezionato("KK222LL", "P1", 0);
+			int b = D.VeicoloSelezionato("MM333NN", "P2", 0);
+			D.Sql("INSERT INTO tblClienti (idCliente, [Ragione Sociale]) VALUES (50, 'TRASPORTI VERDI')");
+			D.Sql("UPDATE tblVeicoli SET idCliente = 50 WHERE idVeicolo IN (" + a + "," + b + ")");
 			D.ImpostaVeicolo("targa", "", "idveicolo", "0", "pathid", "", "id", "");
-			string log = D.Ricerca("EE100EE");
-			Assert.True(D.Stato() == "0", log);
-			Assert.Equal("EE100EE", D.Veicolo("targa"));
-			Assert.Equal("P1", D.Veicolo("pathid"));
+			string log = D.Ricerca("VERDI");
+			string seconda = log.Substring(12, 7);
+			Assert.True(D.Stato() == "0" && (seconda == "KK222LL" || seconda == "MM333NN"), log);
+			Assert.Equal(seconda, D.Veicolo("targa"));
+			Assert.Equal(seconda == "KK222LL" ? "P1" : "P2", D.Veicolo("pathid"));
 		}
 
 		// Job 3: with an intervention in the vehicle file the main window opens that intervention, not the search.
@@ -277,14 +281,19 @@ namespace Tests
 			Assert.True(D.Stato() == "2", log);
 		}
 
-		// frmVeicoliSe: with no stored vehicle selected (id 0) the list falls back to the model's vehicles.
+		// frmVeicoliSe: with no stored vehicle selected (id 0) the list falls back to the model's vehicles, the one
+		// Ricerca selects first; its Elimina cell deletes it, and the list falls back to the model again.
 		[Fact]
-		public void Veicoli_WithoutSelectedVehicleListsTheModelsVehicles()
+		public void Veicoli_EliminaDeletesTheVehicleAndListsTheModelsOthers()
 		{
 			D.VeicoloSelezionato("FF100FF", "P1", 0);
+			D.VeicoloSelezionato("FF200FF", "P1", 0);
 			D.ImpostaVeicolo("targa", "", "idveicolo", "0");
 			string log = D.Veicoli();
-			Assert.True(log.Contains("FF100FF;"), log);
+			string[] prima = log.Substring(9, log.IndexOf('\n') - 9).Split(';');
+			Assert.True(prima.Length == 2 && (prima[0] == "FF100FF" || prima[0] == "FF200FF"), log);
+			Assert.Contains("\ndopo: " + (prima[0] == "FF100FF" ? "FF200FF" : "FF100FF") + ";\n", log);
+			Assert.Equal("\n", D.Righe("SELECT idVeicolo FROM tblVeicoli WHERE Targa = '" + prima[0] + "'"));
 		}
 
 		// Job 7: any other mode says "opzione non Valida" and closes.

@@ -72,7 +72,7 @@ namespace Tests
 			return "status: " + Stato() + "\nxml targa: " + Veicolo("targa") + "\nveicoli: " + Righe("SELECT COUNT(*) AS n FROM tblVeicoli WHERE Targa = '" + targaPresente + "'") + log;
 		}
 
-		/// <summary>-t:2, the selected vehicle edited in the card (Modifica from Veicoli), then Esci.</summary>
+		/// <summary>-t:2, the selected vehicle edited in the card (its Modifica cell clicked in Veicoli), then Esci.</summary>
 		public string ModificaScheda(string targa)
 		{
 			int id = VeicoloSelezionato(targa, "P1", 0);
@@ -81,10 +81,14 @@ namespace Tests
 				{
 					Form m = Principale();
 					if (m == null || Figlio("fr") == null) return false;
-					Form ns = (Form)Campo(m, "ns");
-					ns.GetType().GetProperty("Modifica").SetValue(ns, true, null);
-					ns.GetType().GetProperty("VeicoloSelezionato").SetValue(ns, id, null);
-					Chiama(m, "btnNew_Click");
+					Chiama(m, "btnVeicoli_Click");
+					return true;
+				},
+				() =>
+				{
+					Form fv = Figlio("fv");
+					if (fv == null || Cella(Campo(fv, "mGrid1"), 0, 0) != targa) return false;
+					Clicca(Campo(fv, "mGrid1"), 0, 4);
 					return true;
 				},
 				() =>
@@ -287,6 +291,16 @@ namespace Tests
 		private static string Cella(object griglia, int riga, int colonna)
 		{
 			return (string)griglia.GetType().GetMethod("getValueCell").Invoke(griglia, new object[] { riga, colonna });
+		}
+
+		/// <summary>A mouse click on the cell (riga, colonna) of an MGrid, as its grid receives it.</summary>
+		private static void Clicca(object griglia, int riga, int colonna)
+		{
+			var grid = (DataGrid)Campo(griglia, "dataGrid1");
+			Rectangle r = grid.GetCellBounds(riga, colonna);
+			var e = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+			Chiama(grid, "OnMouseDown", e);
+			Chiama(grid, "OnMouseUp", e);
 		}
 
 		/// <summary>The MGrid's public RowSelect, reached by reflection.</summary>

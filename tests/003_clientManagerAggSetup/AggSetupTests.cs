@@ -10,12 +10,15 @@ namespace Tests
 		static readonly string[] Keys = { "gblPathLocale", "AppConn", "PathAppConn", "gblFileData", "gblFileStatus",
 			"ConfigFile", "PathFileAutodia", "ax3webcam", "PathImage", "PathOrderTemp", "PathMailSend" };
 
+		/// <summary>The shipped ClientManager.exe.config, each of the eleven values marked with tag.</summary>
 		static void WriteConfig(string file, string tag)
 		{
-			string s = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <appSettings>\n";
-			foreach (string k in Keys) s += "    <add key=\"" + k + "\" value=\"" + tag + "-" + k + "\" />\n";
-			s += "    <add key=\"NumeroSerie\" value=\"" + tag + "-serie\" />\n  </appSettings>\n</configuration>\n";
-			File.WriteAllText(file, s);
+			var doc = new XmlDocument();
+			doc.Load(Path.Combine(Support.Install, "car", "clientmanager", "ClientManager.exe.config"));
+			foreach (string k in Keys)
+				((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='" + k + "']")).SetAttribute("value", tag + "-" + k);
+			((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='NumeroSerie']")).SetAttribute("value", tag + "-serie");
+			doc.Save(file);
 		}
 
 		static string Value(string file, string key)

@@ -22,7 +22,7 @@ namespace Tests
 		public static string NewInstall()
 		{
 			string root = Support.Sandbox();
-			foreach (string rel in new[] { "car/wizard", "car/btConfig", "bancadati", "Common", "registry" })
+			foreach (string rel in new[] { "car/wizard", "car/btConfig", "car/clientmanager/images", "bancadati", "Common", "registry" })
 			{
 				string from = Path.Combine(Support.Install, rel);
 				if (Directory.Exists(from)) Support.CopyTree(from, Path.Combine(root, rel));
@@ -33,7 +33,6 @@ namespace Tests
 			System.Diagnostics.Process.Start("ln", "-s clientmanager \"" + Path.Combine(root, "car/ClientManager") + "\"").WaitForExit();
 			string cmConfig = Path.Combine(Support.Install, "car/clientmanager/ClientManager.exe.config");
 			if (File.Exists(cmConfig)) File.Copy(cmConfig, Path.Combine(root, "car/clientmanager/ClientManager.exe.config"));
-			Directory.CreateDirectory(Path.Combine(root, "car/clientmanager/images"));
 			string ini = Path.Combine(root, "bancadati/settings.ini");
 			if (File.Exists(ini))
 			{

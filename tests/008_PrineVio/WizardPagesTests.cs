@@ -172,6 +172,7 @@ namespace Tests
 			Assert.Contains("TNET3 instrument_015\n", output);
 			XmlDocument doc = Config(root);
 			Assert.Equal("instrument_022", Attr(doc, "//battery/modules/module/@id"));
+			Assert.Equal("A-ACQ2", doc.SelectSingleNode("//battery/modules/module").InnerText);
 			Assert.Equal("COM5", Attr(doc, "//battery/comType/@com"));
 			Assert.Equal("instrument_015", Attr(doc, "//tnet/comType/@id"));
 		}
