@@ -2469,6 +2469,8 @@ namespace ReadReports
             else
                 listBox.Columns.Add(rm.GetString("ID_TITOLO", ci), 600, HorizontalAlignment.Left);
 
+            btnExtDisc.Enabled = false;
+            btnTrash.Enabled = false;
             lblMessage.Text = "";
         }
 
