@@ -1,34 +1,50 @@
 // Stands in for the bulletin subscription web service (WSBollettiniTecnici.asmx, a billing check)
 // that ReadReports asks through its SOAP proxy. A small SOAP 1.1 server on 127.0.0.1:
-//   WSBollettiniTecnici.exe <port> [ftphost ftpport ftpuser ftppassword]
-// With no subscription given on its command line it answers "" (no subscription) to every
-// VerifySubscriptionBT; with one, it answers "ftphost§ftpport§ftpuser§ftppassword". Each request is
-// written on standard output. It runs until killed.
+//   WSBollettiniTecnici.exe <port>
+// answers "" (no subscription) to every VerifySubscriptionBT and runs until killed. A subscription
+// ("ftphost§ftpport§ftpuser§ftppassword") is answered only where a test calls Server.Start(port,
+// subscription) in its own process, until it stops the listener returned. Each request is written
+// on standard output.
 using System;
 using System.IO;
 using System.Net;
 using System.Security;
 using System.Text;
+using System.Threading;
 using System.Xml;
 
-static class Server
+public static class Server
 {
 	static int Main(string[] args)
 	{
-		if (args.Length != 1 && args.Length != 5)
+		if (args.Length != 1)
 		{
-			Console.Error.WriteLine("usage: WSBollettiniTecnici.exe <port> [ftphost ftpport ftpuser ftppassword]");
+			Console.Error.WriteLine("usage: WSBollettiniTecnici.exe <port>");
 			return 1;
 		}
-		string subscription = args.Length == 5 ? args[1] + "§" + args[2] + "§" + args[3] + "§" + args[4] : "";
+		Start(int.Parse(args[0]), "");
+		Thread.Sleep(Timeout.Infinite);
+		return 0;
+	}
 
+	/// <summary>Serves on 127.0.0.1:port on a background thread, answering subscription, until the listener is stopped.</summary>
+	public static HttpListener Start(int port, string subscription)
+	{
 		HttpListener listener = new HttpListener();
-		listener.Prefixes.Add("http://127.0.0.1:" + args[0] + "/");
+		listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 		listener.Start();
-		Console.WriteLine("listening on " + args[0]);
+		Console.WriteLine("listening on " + port);
+		new Thread(delegate () { Serve(listener, subscription); }) { IsBackground = true }.Start();
+		return listener;
+	}
+
+	static void Serve(HttpListener listener, string subscription)
+	{
 		for (;;)
 		{
-			HttpListenerContext ctx = listener.GetContext();
+			HttpListenerContext ctx;
+			try { ctx = listener.GetContext(); }
+			catch (Exception) { return; }
 			string body = new StreamReader(ctx.Request.InputStream, Encoding.UTF8).ReadToEnd();
 			string answer;
 			int status = 200;

@@ -27,6 +27,7 @@ namespace Tests
 		readonly string oldCwd;
 		readonly System.Windows.Forms.Timer boxCloser = new System.Windows.Forms.Timer();
 		readonly List<Process> servers = new List<Process>();
+		HttpListener listener;
 
 		public ReadReportsRun()
 		{
@@ -181,13 +182,14 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// The subscription service stand-in on a free port, with the given subscription (or none), and
-		/// the program's setting pointed at it.
+		/// The subscription service stand-in on a free port, in this process, answering the given
+		/// subscription ("host§port§user§password", or "" for none), and the program's setting pointed at it.
 		/// </summary>
 		public void Subscription(string subscription)
 		{
 			int port = FreePort();
-			Server("mono", "\"" + Path.Combine(Support.Root, "stubs", "WSBollettiniTecnici", "bin", "WSBollettiniTecnici.exe") + "\" " + port + " " + subscription, port);
+			Assembly ws = Assembly.LoadFrom(Path.Combine(Support.Root, "stubs", "WSBollettiniTecnici", "bin", "WSBollettiniTecnici.exe"));
+			listener = (HttpListener)ws.GetType("Server").GetMethod("Start").Invoke(null, new object[] { port, subscription });
 			Type settings = type.Assembly.GetType("ReadReports.Properties.Settings");
 			var def = (System.Configuration.ApplicationSettingsBase)settings.GetProperty("Default", All).GetValue(null);
 			def["ReadReports_WSBollettiniTecnici_WSBollettiniTecnici"] = "http://127.0.0.1:" + port + "/WebService/WSBollettiniTecnici.asmx";
@@ -219,6 +221,8 @@ namespace Tests
 				{
 					try { p.Kill(); p.WaitForExit(2000); } catch { }
 				}
+				if (listener != null)
+					listener.Close();
 				Environment.CurrentDirectory = oldCwd;
 				try { Directory.Delete(Root, true); } catch { }
 			}

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -12,7 +13,8 @@ namespace Tests
 		const string T1 = "Punto 1.2 8V: spia avaria motore accesa a freddo";
 		const string T3 = "Procedura generale di aggiornamento dello strumento";
 
-		// Job 1: at start the pending bulletins of tmp/ are listed by title, read ones (ReadReports.ini) with icon 1.
+		// Job 1: at start the pending bulletins of tmp/ are listed by title, read ones (ReadReports.ini) with
+		// icon 1, which is not the unread icon 0.
 		[Fact]
 		public void Start_lists_pending_bulletins_with_read_state()
 		{
@@ -32,6 +34,8 @@ namespace Tests
 				Assert.Equal(2, rr.List.Items.Count);
 				Assert.Equal(1, rr.Select("B001").ImageIndex);
 				Assert.Equal(0, rr.Select("B003").ImageIndex);
+				ImageList icons = rr.List.SmallImageList;
+				Assert.NotEqual(((Bitmap)icons.Images[0]).GetPixel(8, 8), ((Bitmap)icons.Images[1]).GetPixel(8, 8));
 				Assert.Contains(T3, rr.Titles());
 				Assert.Empty(rr.Boxes);
 			}
@@ -47,7 +51,7 @@ namespace Tests
 				string area = Path.Combine(rr.Root, "ftp");
 				Support.CopyTree(Path.Combine(rr.Dir, "Bollettini"), Path.Combine(area, "LG", "car", "en-GB"));
 				int ftp = rr.Ftp(area);
-				rr.Subscription("127.0.0.1 " + ftp + " bt secret");
+				rr.Subscription("127.0.0.1§" + ftp + "§bt§secret");
 				rr.Open(false);
 
 				rr.Click("btnScarica_Click");
@@ -66,11 +70,14 @@ namespace Tests
 
 		// The download rests on the billing check and on the FTP area: no subscription gives "no valid
 		// user"; a subscription whose area lacks the folder gives the server's 550, shown as no bulletin.
+		// The configured service is not on a port of ClientManager's stand-ins, so both can run.
 		[Fact]
 		public void Download_without_subscription_or_folder()
 		{
 			using (var rr = new ReadReportsRun())
 			{
+				string url = File.ReadAllText(Path.Combine(rr.Dir, "ReadReports.exe.config")).Split(new[] { "<value>", "</value>" }, StringSplitOptions.None)[1];
+				Assert.DoesNotContain(new Uri(url).Authority, File.ReadAllText(Path.Combine(Support.Install, "car", "clientmanager", "ClientManager.exe.config")));
 				rr.Subscription("");
 				rr.Open(false);
 				rr.Click("btnScarica_Click");
@@ -81,7 +88,7 @@ namespace Tests
 			{
 				string area = Path.Combine(rr.Root, "ftp");
 				Directory.CreateDirectory(area);
-				rr.Subscription("127.0.0.1 " + rr.Ftp(area) + " bt secret");
+				rr.Subscription("127.0.0.1§" + rr.Ftp(area) + "§bt§secret");
 				rr.Open(false);
 				rr.Click("btnScarica_Click");
 				Assert.Empty(rr.Boxes);
@@ -90,7 +97,7 @@ namespace Tests
 		}
 
 		// Job 3: -S -DEMO downloads from Bollettini/*.zip at start; Reset (demo only) empties ext,
-		// ext_disc, ext_trash and tmp.
+		// ext_disc, ext_trash and tmp, and their view buttons go off.
 		[Fact]
 		public void Demo_download_at_start_and_reset()
 		{
@@ -114,6 +121,8 @@ namespace Tests
 					}
 				}
 				Directory.CreateDirectory(rr.Data("it-IT/ext/bin"));
+				Directory.CreateDirectory(rr.Data("it-IT/ext_disc/B009"));
+				Directory.CreateDirectory(rr.Data("it-IT/ext_trash/B008"));
 
 				rr.Open(true);
 				Assert.Equal(3, rr.List.Items.Count);
@@ -124,6 +133,8 @@ namespace Tests
 				Assert.False(Directory.Exists(rr.Data("it-IT/ext")));
 				Assert.False(Directory.Exists(rr.Data("it-IT/ext_disc")));
 				Assert.True(Directory.Exists(rr.Data("it-IT/reportsn")));
+				Assert.False(rr.Field<Button>("btnExtDisc").Enabled);
+				Assert.False(rr.Field<Button>("btnTrash").Enabled);
 			}
 		}
 

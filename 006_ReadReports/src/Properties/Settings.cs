@@ -12,7 +12,7 @@ namespace ReadReports.Properties
 
         [System.Configuration.ApplicationScopedSetting()]
         [System.Configuration.SpecialSetting(System.Configuration.SpecialSetting.WebServiceUrl)]
-        [System.Configuration.DefaultSettingValue("http://127.0.0.1:8731/WebService/WSBollettiniTecnici.asmx")]
+        [System.Configuration.DefaultSettingValue("http://127.0.0.1:8733/WebService/WSBollettiniTecnici.asmx")]
         public string ReadReports_WSBollettiniTecnici_WSBollettiniTecnici
         {
             get { return ((string)(this["ReadReports_WSBollettiniTecnici_WSBollettiniTecnici"])); }
