@@ -75,7 +75,7 @@ class Driver
 
 		public SetupLauncherTests()
 		{
-			root = Support.Sandbox();
+			root = Path.Combine(Support.Sandbox(), "Officina");
 			inst = Path.Combine(root, "INSTALL");
 			foreach (string d in new[] { "setup", "Common", "cdrom", "registry" })
 				Support.CopyTree(Path.Combine(Support.Install, d), Path.Combine(inst, d));
@@ -93,7 +93,7 @@ class Driver
 
 		public void Dispose()
 		{
-			try { Directory.Delete(root, true); } catch (Exception) { }
+			try { Directory.Delete(Path.GetDirectoryName(root), true); } catch (Exception) { }
 		}
 
 		static string Driver()
@@ -113,12 +113,11 @@ class Driver
 		}
 
 		/// <summary>Runs SetupLauncher (through the driver) with the sandbox's registry and medium.</summary>
-		string Run(string args = "", string answers = "", string actions = "", string disks = null, string path = null)
+		string Run(string args = "", string answers = "", string actions = "", string disks = null)
 		{
 			var env = new List<string> {
 				"MONO_REGISTRY_PATH=" + Path.Combine(inst, "registry"), "HOME=" + root,
 				"WMI_LOGICALDISKS=" + (disks ?? medium), "DRIVER_ANSWERS=" + answers, "DRIVER_ACTIONS=" + actions };
-			if (path != null) env.Add("PATH=" + path + ":" + Environment.GetEnvironmentVariable("PATH"));
 			Support.Run(Path.Combine(launcher, "driver.exe"), args, launcher, 60000, env.ToArray());
 			string log = Path.Combine(launcher, "dialogs.log");
 			return File.Exists(log) ? File.ReadAllText(log) : "";
@@ -289,6 +288,7 @@ class Driver
 		public void Finish_AvviaStartsTheProgramWithLibsFirstOnPath()
 		{
 			Apps("Banca dati=2", "Programma=2");
+			Directory.CreateDirectory(Path.Combine(root, "libs"));
 			SetValue(@"software\microsoft\windows\currentversion\runonce", "setupLauncher", "x");
 			SetValue(@"software\microsoft\windows\currentversion\run", "MSXML", "x");
 			string dialogs = Run(actions: "avvia");
@@ -300,7 +300,7 @@ class Driver
 			for (int i = 0; i < 50 && !File.Exists(startLog); i++) System.Threading.Thread.Sleep(100);
 			string[] lines = File.ReadAllLines(startLog);
 			Assert.Equal("cwd=" + Path.Combine(inst, "bancadati"), lines[0]);
-			Assert.Equal(Path.Combine(root, "libs").ToLowerInvariant(), lines[1].Substring(5).Split(':')[0]);
+			Assert.Equal(Path.Combine(root, "libs"), lines[1].Substring(5).Split(':')[0]);
 		}
 
 		// Job 5: Esci on a PC shows the antivirus message, then closes without starting anything.
@@ -352,20 +352,25 @@ class Driver
 			Assert.Equal("OFF", Stato());
 		}
 
-		// fixsettings failing after the aligner: its error is shown and its log opened.
+		// fixsettings failing after the aligner: its error is shown, its log opened in notepad (whose
+		// window stays open, holding the run's output, until closed here), and the run goes on.
 		[Fact]
-		public void FixsettingsFailure_ShowsErrorAndOpensLog()
+		public void FixsettingsFailure_ShowsErrorOpensLogAndGoesOn()
 		{
 			File.WriteAllText(Path.Combine(medium, "Extprg", "ALIGNER", "idc3", "INSTALL", "bancadati", "settings.ini.new"), "not xml");
-			string bin = Path.Combine(root, "bin");
-			Directory.CreateDirectory(bin);
-			File.WriteAllText(Path.Combine(bin, "notepad"), "#!/bin/sh\necho \"$@\" > \"" + Path.Combine(root, "notepad.out") + "\"\n");
-			Process.Start("chmod", "+x \"" + Path.Combine(bin, "notepad") + "\"").WaitForExit();
-			Apps("Allineamento=0");
-			string dialogs = Run(path: bin);
+			string log = Path.Combine(inst, "setup", "tools", "fixsettings.log"), notepad = Path.Combine(launcher, "notepad.log");
+			System.Threading.Tasks.Task.Run(() =>
+			{
+				for (int i = 0; i < 600 && !File.Exists(notepad); i++) System.Threading.Thread.Sleep(100);
+				foreach (Process p in Process.GetProcesses())
+					try { if (File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(log)) p.Kill(); } catch (Exception) { }
+			});
+			Apps("Allineamento=0", "Programma=0");
+			string dialogs = Run();
 			Assert.Contains("MessageBox: fixsettings: Error -1: fixsettings.exe", dialogs);
-			for (int i = 0; i < 50 && !File.Exists(Path.Combine(root, "notepad.out")); i++) System.Threading.Thread.Sleep(100);
-			Assert.Equal(Path.Combine(inst, "setup", "tools", "fixsettings.log"), File.ReadAllText(Path.Combine(root, "notepad.out")).Trim());
+			Assert.Equal(log, File.ReadAllText(notepad).Trim());
+			Assert.Equal("setup.exe /S", Installers(Path.Combine(medium, "Extprg", "SETUP")).Trim());
+			Assert.Equal("OFF", Stato());
 		}
 	}
 }

@@ -1588,13 +1588,12 @@ namespace SetupLauncher
 					{
 						setup.StartInfo.UseShellExecute=true;
 					}
-					// The library folder is moved to the front of the child's PATH, and the whole
-					// PATH is lowercased. Example: libs "c:\p\libs", PATH "c:\win;c:\p\libs;c:\x"
-					// becomes "c:\win;;c:\x", then "c:\win;c:\x", then "c:\p\libs;c:\win;c:\x".
+					// The library folder is moved to the front of the child's PATH, each entry keeping
+					// its case. Example: libs "C:\P\libs", PATH "C:\Win;C:\P\libs;C:\x"
+					// becomes "C:\Win;;C:\x", then "C:\Win;C:\x", then "C:\P\libs;C:\Win;C:\x".
 					string appPath = this.GetEnvironmentVariables();
-					appPath = appPath.ToLower(Thread.CurrentThread.CurrentUICulture);
-					string pathEnv = setup.StartInfo.EnvironmentVariables["PATH"].ToLower(Thread.CurrentThread.CurrentUICulture);
-					if(pathEnv.ToLower(Thread.CurrentThread.CurrentUICulture).IndexOf(appPath)>=0)
+					string pathEnv = setup.StartInfo.EnvironmentVariables["PATH"];
+					if(pathEnv.IndexOf(appPath)>=0)
 					{
 						pathEnv=pathEnv.Replace(appPath,"");
 					}
@@ -2228,9 +2227,8 @@ namespace SetupLauncher
 			nextStart.StartInfo.WorkingDirectory = pathEXE;
 			nextStart.StartInfo.UseShellExecute=false;
 			string appPath = this.GetEnvironmentVariables();
-			appPath = appPath.ToLower(Thread.CurrentThread.CurrentUICulture);
-			string pathEnv = nextStart.StartInfo.EnvironmentVariables["PATH"].ToLower(Thread.CurrentThread.CurrentUICulture);
-			if(pathEnv.ToLower(Thread.CurrentThread.CurrentUICulture).IndexOf(appPath)>=0)
+			string pathEnv = nextStart.StartInfo.EnvironmentVariables["PATH"];
+			if(pathEnv.IndexOf(appPath)>=0)
 			{
 				pathEnv=pathEnv.Replace(appPath,"");
 			}
