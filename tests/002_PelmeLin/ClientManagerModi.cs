@@ -82,13 +82,7 @@ namespace Tests
 			Form fv = null;
 			string prima = "";
 			Esegui("-t:2", 20,
-				() =>
-				{
-					Form m = Principale();
-					if (m == null || Figlio("fr") == null) return false;
-					Chiama(m, "btnVeicoli_Click");
-					return true;
-				},
+				ApriVeicoli,
 				() =>
 				{
 					fv = Figlio("fv");

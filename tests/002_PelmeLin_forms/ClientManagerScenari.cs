@@ -77,13 +77,7 @@ namespace Tests
 		{
 			int id = VeicoloSelezionato(targa, "P1", 0);
 			Esegui("-t:2", 20,
-				() =>
-				{
-					Form m = Principale();
-					if (m == null || Figlio("fr") == null) return false;
-					Chiama(m, "btnVeicoli_Click");
-					return true;
-				},
+				ApriVeicoli,
 				() =>
 				{
 					Form fv = Figlio("fv");
@@ -291,6 +285,15 @@ namespace Tests
 		private static string Cella(object griglia, int riga, int colonna)
 		{
 			return (string)griglia.GetType().GetMethod("getValueCell").Invoke(griglia, new object[] { riga, colonna });
+		}
+
+		/// <summary>Step: once the main window and Ricerca are up, Veicoli (frmVeicoliSe) is opened.</summary>
+		private bool ApriVeicoli()
+		{
+			Form m = Principale();
+			if (m == null || Figlio("fr") == null) return false;
+			Chiama(m, "btnVeicoli_Click");
+			return true;
 		}
 
 		/// <summary>A mouse click on the cell (riga, colonna) of an MGrid, as its grid receives it.</summary>
