@@ -18,6 +18,11 @@ namespace Tests
 			Assert.Equal("it", xml.ReadIni("/cfg/ui/lang"));
 			Assert.Equal("", xml.ReadIni("/cfg/db/port"));
 			Assert.Equal("", new ReadWriteXml(file + ".none").ReadIni("/cfg/db/host"));
+
+			// an empty element written as <ui /> closes there: the elements after it stay its siblings
+			File.WriteAllText(file, "<cfg><ui /><db><host>server1</host></db></cfg>");
+			Assert.True(xml.WriteXml("/cfg/db/host", "", "server2"));
+			Assert.Equal("server2", xml.ReadIni("/cfg/db/host"));
 		}
 
 		[Fact]

@@ -126,7 +126,7 @@ namespace XmlSimple
                     }
                     tmpWriter.WriteStartElement(tmpReader.Name);
                 }
-                if (tmpReader.NodeType == XmlNodeType.EndElement)
+                if ((tmpReader.NodeType == XmlNodeType.EndElement) || tmpReader.IsEmptyElement)
                 {
                     iLevel -= 1;
 
@@ -214,7 +214,7 @@ namespace XmlSimple
                     {
                     strValue += "/" + tmpReader.Name;
                     }
-                    if (tmpReader.NodeType == XmlNodeType.EndElement)
+                    if ((tmpReader.NodeType == XmlNodeType.EndElement) || tmpReader.IsEmptyElement)
                     {
                     strValue = strValue.Substring(0, strValue.LastIndexOf("/"));
                     }
