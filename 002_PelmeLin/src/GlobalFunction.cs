@@ -242,15 +242,18 @@ namespace PelmeLin
 				// found. A close marker that comes earlier in the text is therefore paired with a
 				// later open marker, and then no replacement is made.
 				_PosFineTag = sb.ToString().IndexOf(TAGClose,StartIndex);
+				if (_PosFineTag < 0)
+				{
+					break;
+				}
 				// ***** Ricerco il numero del Tagd ed il Campo 
 				if ((_PosIniTag >= 0) && (_PosFineTag >= _PosIniTag + TAGOpen.Length))
 				{
 					sb.Remove(_PosIniTag + TAGOpen.Length, _PosFineTag - (_PosIniTag + TAGOpen.Length) );
 					sb.Insert(_PosIniTag + TAGOpen.Length, Valore);
+					_PosFineTag = _PosIniTag + TAGOpen.Length + Valore.Length;
 				}
-				// Resumes after the close marker. The marker's position was found before the
-				// insert, so if Valore differs in length from the old content, this offset is
-				// measured against the old text.
+				// Resumes after the close marker, at its position in the updated text.
 				StartIndex = _PosFineTag+TAGClose.Length;
 			}
 		}
@@ -268,11 +271,16 @@ namespace PelmeLin
 			{
 				_PosIniTag = sb.ToString().IndexOf(TAGOpen,StartIndex);
 				_PosFineTag = sb.ToString().IndexOf(TAGClose,StartIndex);
+				if (_PosFineTag < 0)
+				{
+					break;
+				}
 				// ***** Ricerco il numero del Tagd ed il Campo 
 				if ((_PosIniTag >= 0) && (_PosFineTag >= _PosIniTag + TAGOpen.Length))
 				{
 					sb.Remove(_PosIniTag + TAGOpen.Length, _PosFineTag - (_PosIniTag + TAGOpen.Length) );
 					sb.Insert(_PosIniTag + TAGOpen.Length, Valore);
+					_PosFineTag = _PosIniTag + TAGOpen.Length + Valore.Length;
 				}
 				StartIndex = _PosFineTag+TAGClose.Length;
 			}
@@ -292,13 +300,21 @@ namespace PelmeLin
 			{
 				_PosIniTag = sb.ToString().IndexOf(TAGOpen,StartIndex);
 				_PosFineTag = sb.ToString().IndexOf(TAGClose,StartIndex);
+				if (_PosFineTag < 0)
+				{
+					break;
+				}
 				// ***** Ricerco il numero del Tagd ed il Campo 
 				if ((_PosIniTag >= 0) && (_PosFineTag >= _PosIniTag + TAGOpen.Length))
 				{
 					sb.Remove(_PosIniTag, _PosFineTag - (_PosIniTag - TAGClose.Length) );
 					sb.Insert(_PosIniTag, Valore);
+					StartIndex = _PosIniTag + Valore.Length;
 				}
-				StartIndex = _PosFineTag ;
+				else
+				{
+					StartIndex = _PosFineTag + TAGClose.Length;
+				}
 			}
 		}
 
@@ -644,7 +660,7 @@ namespace PelmeLin
         
         /// <summary>
         /// A non-positive limit skips that check. Any load failure counts as false. The loaded
-        /// image is not disposed, so the file may stay locked.
+        /// image is disposed once checked.
         /// </summary>
         public bool ControllaImmagine(string _FileName, int _Height, int _Weight)
         {
@@ -666,6 +682,7 @@ namespace PelmeLin
                         Ritorno = false;
                     }
                 }
+                Immagine.Dispose();
             }
             catch
             {
