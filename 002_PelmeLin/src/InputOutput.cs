@@ -1046,8 +1046,11 @@ namespace PelmeLin
 				// to 1. Doing it in this order leaves exactly one active job per vehicle.
 				// ReadDataVeicleIntervento relies on this, since it looks for stato = 1.
 				string SQLmodifica = "update tblInterventi set stato = 2 where idVeicolo = " + idVeicolo.ToString() ;
-				// The command is built on _Conn without opening it, so the connection must already
-				// be open when this method is called.
+				// The connection is opened here if an earlier call left it closed.
+				if (_Conn.State == ConnectionState.Closed)
+				{
+					_Conn.Open();
+				}
 				OleDbCommand myC = new OleDbCommand(SQLmodifica, _Conn);
 				myC.ExecuteNonQuery();
 				
@@ -1280,6 +1283,7 @@ namespace PelmeLin
 
 			FileDaSalvare = GblPath + FileDaSalvare;
 			string optBackup = System.Configuration.ConfigurationSettings.AppSettings["optionCreaBackup"].ToString();
+			_Status = StatusClassIO.Ok;
 			int idTestata = SalvaDatiManutenzioneTestata(idVeicolo, FileDaSalvare, idIntervento);
 			// Detail rows are written only when the header insert returned a key, so a failed
 			// header leaves no orphan details.
