@@ -90,9 +90,9 @@ namespace PelmeLin
                 if (value >= 0)
                 {
                     this.dataGrid1.Select(value);
-                    this.dataGrid1.CurrentCell = new DataGridCell(0, 0);
+                    this.dataGrid1.CurrentCell = new DataGridCell(value, 0);
                     // This is called directly so CurrentRowChanged fires even when the current
-                    // cell was already at 0,0. Negative values are ignored.
+                    // cell was already at the requested cell. Negative values are ignored.
                     this.MyCurrentCellChanged(null, null);
                 }
             }
@@ -227,6 +227,7 @@ namespace PelmeLin
 			cboCol.ComboBox.ValueMember = ValueMember;
 			cboCol.HeaderText = ColumnName;
 			cboCol.MappingName = MappingName;
+			cboCol.Width = width;
 			this.tableStyle.GridColumnStyles.Add(cboCol);
 		}
 
