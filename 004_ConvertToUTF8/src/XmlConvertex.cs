@@ -22,15 +22,17 @@ namespace ConvertToUTF8
 			if (fs.Exists) 
 			{
 				Console.WriteLine("ANSItoUTF8 Load: " + sourcefile);
-				// The StreamReader is built with Encoding.Default, so CurrentEncoding stays the
-				// system code page and the UTF8 branch below is never taken.
-				StreamReader sr = new StreamReader(sourcefile, Encoding.Default);
+				// The StreamReader falls back to Encoding.Default; a UTF-8 byte order mark is
+				// detected on the first Peek, which updates CurrentEncoding.
+				StreamReader sr = new StreamReader(sourcefile, Encoding.Default, true);
+				sr.Peek();
 				//vediamo se il decoder del file originale non è già un UTF-8
 				if (sr.CurrentEncoding != Encoding.UTF8)
 				{
+					StreamWriter sw = null;
 					try
 					{
-						StreamWriter sw = new StreamWriter(destfile, false, Encoding.UTF8);
+						sw = new StreamWriter(destfile, false, Encoding.UTF8);
 						XmlDocument xmlDoc = new XmlDocument();
 						// A null resolver stops Load from fetching external DTDs or entities.
 						xmlDoc.XmlResolver = null;
@@ -50,6 +52,11 @@ namespace ConvertToUTF8
 					catch(Exception e)
 					{
 						Console.WriteLine("ANSItoUTF8 Fallita: " + e.ToString());
+						if (sw != null)
+						{
+							sw.Close();
+							File.Delete(destfile);
+						}
 					}
 				}
 				else

@@ -28,6 +28,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void LeavesAFileThatDoesNotLoadAsItIs()
+		{
+			string dir = Support.Sandbox();
+			string file = Path.Combine(dir, "broken.xml");
+			byte[] before = Encoding.GetEncoding("ISO-8859-1").GetBytes("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>\n<root><a>Città</root>\n");
+			File.WriteAllBytes(file, before);
+
+			var r = Support.Run(Exe, "\"" + file + "\"", dir, 30000, Latin1);
+
+			Assert.True(r.ExitCode == 0, r.Output);
+			Assert.Equal(before, File.ReadAllBytes(file));
+			Assert.False(File.Exists(file + ".tmp"));
+		}
+
+		[Fact]
 		public void WithoutArgumentFailsAndWithoutFileWritesNothing()
 		{
 			string dir = Support.Sandbox();
