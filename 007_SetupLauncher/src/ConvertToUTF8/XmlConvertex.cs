@@ -25,6 +25,7 @@ namespace ConvertToUTF8
 				//In VS controllo il file
 				Console.WriteLine("ANSItoUTF8 Load: " + sourcefile);
 				StreamReader sr = new StreamReader(sourcefile, Encoding.Default);
+				sr.Peek();
 				
 				//Converto il file se non è già UTF
 				if (sr.CurrentEncoding != Encoding.UTF8)
