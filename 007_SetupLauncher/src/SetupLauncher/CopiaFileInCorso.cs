@@ -75,7 +75,7 @@ namespace SetupLauncher
                 double temp = (double)this.current_progress / (double)nfiletocopy * 100.0;
                 this.lbl_progress.Text = Convert.ToString(Math.Round(temp,3)) + "%";
 
-                if (this.lbl_progress.Text.IndexOf(".") > 0)
+                if (this.current_progress > 0)
                 {
                     if (progressBar1.Value == progressBar1.Maximum)
                     {
@@ -213,11 +213,12 @@ namespace SetupLauncher
                         System.Threading.Thread.Sleep(10);
                     }
 
-                    Close();
+                    this.Invoke(new MethodInvoker(Close));
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
+                    this.Invoke(new MethodInvoker(Close));
                 }
             }
         }
