@@ -87,9 +87,10 @@ namespace PrineVio
                 string selectedInstrumentButtonName = parent.releaseXML.SelectSingleNode("//products/product[@id=\"" + parent.platform + "\"]").Attributes["id"].InnerText;
                 Image immagine = Image.FromFile(parent.INSTALLDIR + "/common/img/" + selectedInstrumentButtonName + ".png");
                 selectedInstrument = new productImg(selectedInstrumentButtonName, immagine, parent.platform, true, parent, WizardForm.mirrored);
+                productID = selectedInstrument.getProductID();
             }
-            // productID was read before the swap above, so for instrument_018 the modules are
-            // still counted under instrument_018's own catalogue entry.
+            // productID is read again after the swap above, so for instrument_018 the modules are
+            // counted under the swapped-in product's catalogue entry.
             int num_moduli = parent.releaseXML.SelectNodes("//products/product[@id=\"" + productID + "\"]/autodiagnosis/modules/module").Count;
             if (num_moduli > 0)
             {
