@@ -64,7 +64,9 @@ namespace PrineVio
             {
                 this.Enabled = false;
                 this.TopMost = false;
+                settingXML.Save("ConfigurationWizard.xml");
                 this.launchJalvefenBrowser();
+                settingXML.Load("ConfigurationWizard.xml");
                 this.TopMost = true;	
                 this.Enabled = true;
             }
