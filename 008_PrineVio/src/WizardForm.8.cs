@@ -638,7 +638,7 @@ namespace PrineVio
             // When the try block completes, xullfilepath holds the old car settings path. The copy
             // therefore runs only when that file exists, which is also when oldSettingXML was
             // loaded.
-            if (File.Exists(xullfilepath))
+            if (File.Exists(xullfilepath) && commmonConfigXML != null)
             {
                 copyToCommonConfig();
             }
