@@ -90,12 +90,12 @@ namespace PrineVio
 		public void loadState()
 		{			
 			this.cbxStati.Items.Clear();
-			for(uint cod =0;cod<UInt16.MaxValue&&cod!=127;cod++)
+			for(uint cod =0;cod<UInt16.MaxValue;cod++)
 			{
 				// Locales with no readable default ANSI code page come back as -1 and are left out
 				// of the list.
 				int codePage =getCodePage(cod);
-				if(codePage!=-1)
+				if(codePage!=-1 && cod!=127)
 				{
 					System.Text.StringBuilder localeDataCountry=new System.Text.StringBuilder(256);
 					System.Text.StringBuilder localeDataEngCount=new System.Text.StringBuilder(256);
@@ -446,8 +446,6 @@ namespace PrineVio
 		}
 		private void label3_MouseLeave(object sender, System.EventArgs e)
 		{
-			// The loop stops as soon as cod reaches 127, so only locale identifiers 0 to 126 are
-			// tried, even though the bound names UInt16.MaxValue.
 			panelPreview.Visible=false;
 		}
 

@@ -133,7 +133,7 @@ namespace Tests
 
 			string output = Run(root, "next", "page", "get:textBox1.Text", "get:textBox6.Text",
 				"pick:" + footer, "call:button2_Click_1", "call:label3_Click", "get:panelPreview.Visible",
-				"get:pictureBoxPreview.Image.Width", "set:textBox5.Text=Forl\u00ec", "select:cbxStati=Italy", "next", "page", "back", "page");
+				"get:pictureBoxPreview.Image.Width", "set:textBox5.Text=Forl\u00ec", "select:cbxStati=Switzerland", "get:cbxStati.Text", "select:cbxStati=Italy", "next", "page", "back", "page");
 
 			Assert.Contains("page=wpCustomer", output);
 			Assert.Contains("textBox1.Text=Officina Rossi", output);
@@ -142,6 +142,7 @@ namespace Tests
 			Assert.True(File.Exists(Path.Combine(root, "car/clientmanager/images/Bottom.png")));
 			Assert.Contains("panelPreview.Visible=True", output);
 			Assert.Contains("pictureBoxPreview.Image.Width=150", output);
+			Assert.Contains("cbxStati.Text=Switzerland", output);
 			Assert.Contains("page=wpUSERPROD", output);
 			Assert.DoesNotContain("modal=", output);
 			string common = Path.Combine(root, "common/CommonConfig.xml");
