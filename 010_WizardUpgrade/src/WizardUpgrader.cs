@@ -326,7 +326,7 @@ namespace WizardUpgrade
 			if (HT_prodotti.Contains ( prodName ) )
 			{
 				// When the name matches both tables, the second lookup wins because it runs last.
-				prodID = HT_prodotti[prodName].ToString();
+				prodID = prodName;
 			}
 			//second try
 			if (HT_prodotti_strKey.Contains(prodName) )
@@ -359,7 +359,7 @@ namespace WizardUpgrade
 				//second try
 				if(HT_prodotti.Contains(currentModName))
 				{
-					currentModID = HT_prodotti[currentModName].ToString();
+					currentModID = currentModName;
 				}
 				if ( (XmlNode)n.Attributes["id"] == null || ( (XmlNode)n.Attributes["id"] ).InnerText == "")
 				{
@@ -376,7 +376,7 @@ namespace WizardUpgrade
 			//first try
 			if (HT_prodotti.Contains(comName))
 			{
-				comID = HT_prodotti[comName].ToString();
+				comID = comName;
 			}
 			//second try
 			if (HT_prodotti_strKey.Contains(comName))
@@ -415,7 +415,7 @@ namespace WizardUpgrade
 			string prodID = "";
 			//first try
 			if (HT_prodotti.Contains(prodName))
-			{prodID = HT_prodotti[prodName].ToString();}
+			{prodID = prodName;}
 			//second try
 			if (HT_prodotti_strKey.Contains(prodName))
 			{prodID = HT_prodotti_strKey[prodName].ToString();}
@@ -441,7 +441,7 @@ namespace WizardUpgrade
 				//second try
 				if ( HT_prodotti.Contains( currentModName ) )
 				{
-					currentModID = HT_prodotti[currentModName].ToString();
+					currentModID = currentModName;
 				}
 				if ( (XmlNode)n.Attributes["id"] == null || ((XmlNode)n.Attributes["id"]).InnerText == "")
 				{
@@ -457,7 +457,7 @@ namespace WizardUpgrade
 			{ comID = HT_prodotti_strKey[comName].ToString(); }
 			//second try
 			if ( HT_prodotti.Contains(comName) )
-			{ comID = HT_prodotti[comName].ToString();}
+			{ comID = comName;}
 			//exception for bluetooth
 			if (comName.ToLower()=="bluetooth")
 			{comID = "instrument_033";}
@@ -499,7 +499,7 @@ namespace WizardUpgrade
 
 				//second try
 				if ( HT_prodotti.Contains (prodName))
-					prodID = HT_prodotti[prodName].ToString();
+					prodID = prodName;
 
 				//sostituisci l'id vuoto trovato nel file
 				if ( (XmlNode)n.Attributes["id"] == null || ( (XmlNode)n.Attributes["id"] ).InnerText == "")
@@ -527,7 +527,7 @@ namespace WizardUpgrade
 					//second try
 					if(HT_prodotti.Contains(currentModName))
 					{
-						currentModID = HT_prodotti[currentModName].ToString();
+						currentModID = currentModName;
 					}
 
 					//get rid of KG102 instrument_034

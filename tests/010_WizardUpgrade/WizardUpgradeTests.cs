@@ -15,7 +15,7 @@ namespace Tests
 		const string OldWizard = "<?xml version=\"1.0\" encoding=\"windows-1252\"?>\n<root>\n" +
 			"<customerInfo><citta>Forlì</citta></customerInfo>\n" +
 			"<userproducts><product>Navigatore NMB</product><product>instrument_006</product></userproducts>\n" +
-			"<autodiagnosis><product id=\"instrument_018\" name=\"Palmare vecchio\"/><modules><module>Cavo OBD</module></modules><comType comName=\"11S\" com=\"COM1\"/></autodiagnosis>\n" +
+			"<autodiagnosis><product id=\"instrument_018\" name=\"Palmare vecchio\"/><modules><module>Cavo OBD</module><module>instrument_024</module></modules><comType comName=\"11S\" com=\"COM1\"/></autodiagnosis>\n" +
 			"<measures><product name=\"Oscilloscopio\"/><modules><module>Pinza amperometrica</module></modules><comType comName=\"Bluetooth\" com=\"COM3\"/></measures>\n" +
 			"<smokeAnalysis><products><product name=\"Analizzatore gas\"><equipments><equipment name=\"11S\"/></equipments></product></products></smokeAnalysis>\n" +
 			"</root>\n";
@@ -70,6 +70,7 @@ namespace Tests
 				doc.LoadXml(text.TrimStart('\uFEFF'));
 				Assert.Equal("instrument_011", Id(doc, "//autodiagnosis/product"));
 				Assert.Equal("instrument_028", Id(doc, "//autodiagnosis/modules/module"));
+				Assert.Equal("instrument_024", doc.SelectNodes("//autodiagnosis/modules/module")[1].Attributes["id"].Value);
 				Assert.Equal("instrument_015", Id(doc, "//autodiagnosis/comType"));
 				Assert.Equal("instrument_006", Id(doc, "//measures/product"));
 				Assert.Equal("instrument_024", Id(doc, "//measures/modules/module"));
