@@ -78,7 +78,7 @@ namespace Tests
 		private const string Manutenzione = "<root><choice desc=\"Tagliando 30000 km\" /><intervals desc=\"30000 km\" />" +
 			"<params id=\"123.45\" desc=\"Olio motore\" stato=\"1\" /><params id=\"124.10\" desc=\"Filtro aria\" stato=\"\" /></root>";
 
-		// Job 1: a test on the vehicle's intervention opened today is saved without asking.
+		// A test on the vehicle's intervention opened today is saved without asking.
 		[Fact]
 		public void Prova_IsSavedOnTheInterventionOpenedToday()
 		{
@@ -91,7 +91,7 @@ namespace Tests
 			Assert.Contains("Valore=0.98;", D.Righe("SELECT tblDati.Valore FROM tblDati INNER JOIN tblProve ON tblDati.IDProva = tblProve.IDProva WHERE tblProve.idVeicolo = " + idV));
 		}
 
-		// Job 1 with no plate: the new-vehicle card, then a new intervention, then the test saved on them.
+		// With no plate: the new-vehicle card, then a new intervention, then the test saved on them.
 		[Fact]
 		public void Prova_WithoutPlateGoesThroughNewCardAndNewIntervention()
 		{
@@ -103,7 +103,7 @@ namespace Tests
 			Assert.Equal("IDTipoProva=1;\n", D.Righe("SELECT IDTipoProva FROM tblProve WHERE idVeicolo = " + idV + " AND idIntervento = " + idI));
 		}
 
-		// Job 1: an intervention still open from an earlier day is kept when the user says so.
+		// An intervention still open from an earlier day is kept when the user says so.
 		[Fact]
 		public void Prova_OnAnOlderInterventionAsksAndSavesThereOnYes()
 		{
@@ -117,7 +117,7 @@ namespace Tests
 			Assert.Equal("idIntervento=" + idI + ";\n", D.Righe("SELECT idIntervento FROM tblProve WHERE idVeicolo = " + idV));
 		}
 
-		// Job 1's check: no test file given (-t:9) is an error and saves nothing.
+		// No test file given (-t:9) is an error and saves nothing.
 		[Fact]
 		public void Prova_WithoutFileWritesErrorAndSavesNothing()
 		{
@@ -128,7 +128,7 @@ namespace Tests
 			Assert.Equal("\n", D.Righe("SELECT IDProva FROM tblProve WHERE idVeicolo = " + idV));
 		}
 
-		// Job 2: a maintenance is saved as a header and one detail row per params element.
+		// A maintenance is saved as a header and one detail row per params element.
 		[Fact]
 		public void Manutenzione_IsSavedWithHeaderAndDetails()
 		{
@@ -141,7 +141,7 @@ namespace Tests
 			Assert.Equal("idAutodata=12345;Stato=1;\nidAutodata=12410;Stato=1;\n", D.Righe("SELECT idAutodata, tblManutenzione.Stato FROM tblManutenzione INNER JOIN tblHeadManutenzioni ON tblManutenzione.idTestata = tblHeadManutenzioni.idTestataManutenzione WHERE tblHeadManutenzioni.idVeicolo = " + idV + " ORDER BY idAutodata"));
 		}
 
-		// Job 2's check: a file without root/choice saves no header and no details.
+		// A file without root/choice saves no header and no details.
 		[Fact]
 		public void Manutenzione_WithoutChoiceSavesNothing()
 		{
@@ -152,7 +152,7 @@ namespace Tests
 			Assert.Equal("\n", D.Righe("SELECT idTestataManutenzione FROM tblHeadManutenzioni WHERE idVeicolo = " + idV));
 		}
 
-		// Job 5: the plate check, each outcome of a plate known or not, with or without pathid/model.
+		// The plate check, each outcome of a plate known or not, with or without pathid/model.
 		[Theory]
 		[InlineData("CC100CC", "P9", "0")]
 		[InlineData("CC101CC", "", "-7")]
@@ -168,7 +168,7 @@ namespace Tests
 			Assert.Equal(stato == "0" ? pathid : "", D.Veicolo("pathid"));
 		}
 
-		// Job 6: the print file gets the workshop, the translations, the brand logo and the direction.
+		// The print file gets the workshop, the translations, the brand logo and the direction.
 		[Fact]
 		public void Stampa_PrintFileGetsWorkshopTranslationsBrandAndDirection()
 		{
@@ -196,7 +196,7 @@ namespace Tests
 			Assert.Equal("RTL", x.SelectSingleNode("/root/Dataset/Lingua/RTL").InnerText);
 		}
 
-		// Job 7: -t:10 copies the studio's model data to every stored vehicle of that model with a pathid.
+		// -t:10 copies the studio's model data to every stored vehicle of that model with a pathid.
 		[Fact]
 		public void SelezioneVeicolo_UpdatesEveryVehicleOfTheModel()
 		{
@@ -217,7 +217,7 @@ namespace Tests
 			Assert.Equal(0, r.ExitCode);
 		}
 
-		// Job 4: -t:3 -p:1, an order signed in and sent to the data service (stand-ins on 127.0.0.1).
+		// -t:3 -p:1, an order signed in and sent to the data service (stand-ins on 127.0.0.1).
 		[Fact]
 		public void Ricambi_OrderIsSentToTheDataService()
 		{
@@ -245,7 +245,7 @@ namespace Tests
 			}
 		}
 
-		// Job 3: the main window, a company's vehicles searched; the second row clicked and confirmed becomes the selected vehicle.
+		// The main window, a company's vehicles searched; the second row clicked and confirmed becomes the selected vehicle.
 		[Fact]
 		public void Ricerca_ClickedRowBecomesTheSelectedVehicle()
 		{
@@ -261,7 +261,7 @@ namespace Tests
 			Assert.Equal(seconda == "KK222LL" ? "P1" : "P2", D.Veicolo("pathid"));
 		}
 
-		// Job 3: with an intervention in the vehicle file the main window opens that intervention, not the search.
+		// With an intervention in the vehicle file the main window opens that intervention, not the search.
 		[Fact]
 		public void Principale_WithInterventionOpensIt()
 		{
@@ -273,7 +273,7 @@ namespace Tests
 			Assert.Contains("fr: False\n", log);
 		}
 
-		// Job 3: Esci writes status 2.
+		// Esci writes status 2.
 		[Fact]
 		public void Principale_EsciWritesStatus2()
 		{
@@ -296,7 +296,7 @@ namespace Tests
 			Assert.Equal("\n", D.Righe("SELECT idVeicolo FROM tblVeicoli WHERE Targa = '" + prima[0] + "'"));
 		}
 
-		// Job 7: any other mode says "opzione non Valida" and closes.
+		// Any other mode says "opzione non Valida" and closes.
 		[Fact]
 		public void AltraModalita_SaysOptionNotValid()
 		{

@@ -13,7 +13,7 @@ namespace Tests
 		const string T1 = "Punto 1.2 8V: spia avaria motore accesa a freddo";
 		const string T3 = "Procedura generale di aggiornamento dello strumento";
 
-		// Job 1: at start the pending bulletins of tmp/ are listed by title, read ones (ReadReports.ini) with
+		// At start the pending bulletins of tmp/ are listed by title, read ones (ReadReports.ini) with
 		// icon 1, which is not the unread icon 0.
 		[Fact]
 		public void Start_lists_pending_bulletins_with_read_state()
@@ -41,7 +41,7 @@ namespace Tests
 			}
 		}
 
-		// Job 2: Scarica with a subscription: connect.exe -connect, the subscription service, FTP
+		// Scarica with a subscription: connect.exe -connect, the subscription service, FTP
 		// <LG>/<C>/en-GB; the zips are downloaded, unpacked into tmp/<name>/ (subfolders inside it) and listed.
 		[Fact]
 		public void Download_from_the_subscription_ftp_area()
@@ -96,7 +96,7 @@ namespace Tests
 			}
 		}
 
-		// Job 3: -S -DEMO downloads from Bollettini/*.zip at start; Reset (demo only) empties ext,
+		// -S -DEMO downloads from Bollettini/*.zip at start; Reset (demo only) empties ext,
 		// ext_disc, ext_trash and tmp, and their view buttons go off.
 		[Fact]
 		public void Demo_download_at_start_and_reset()
@@ -138,7 +138,7 @@ namespace Tests
 			}
 		}
 
-		// Job 4: selecting a bulletin shows its groups in the tree; a double click opens it in the viewer
+		// Selecting a bulletin shows its groups in the tree; a double click opens it in the viewer
 		// and marks it read.
 		[Fact]
 		public void Select_shows_groups_and_double_click_opens_viewer()
@@ -163,7 +163,7 @@ namespace Tests
 			}
 		}
 
-		// Job 5: Integra: the _VE_ file found in vehiclesn sends the bulletin to ext (rar/tit) and ext/bin;
+		// Integra: the _VE_ file found in vehiclesn sends the bulletin to ext (rar/tit) and ext/bin;
 		// neither _VE_ nor _IM_ to archive; else to ext_disc. The read state saved is the bulletin's own.
 		[Fact]
 		public void Integra_files_each_bulletin_by_its_vehicle()
@@ -197,7 +197,7 @@ namespace Tests
 			}
 		}
 
-		// Job 6: Cancella moves to ext_trash; in the trash view it deletes for good, with its INI key.
+		// Cancella moves to ext_trash; in the trash view it deletes for good, with its INI key.
 		[Fact]
 		public void Cancella_to_trash_then_for_good()
 		{
@@ -222,7 +222,7 @@ namespace Tests
 			}
 		}
 
-		// Job 7: the views not integrated / archive list their folders, Indietro returns to tmp/, Esci
+		// The views not integrated / archive list their folders, Indietro returns to tmp/, Esci
 		// disconnects (connect.exe -disconnect) and saves the read states.
 		[Fact]
 		public void Views_back_and_exit()

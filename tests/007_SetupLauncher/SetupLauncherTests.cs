@@ -189,7 +189,7 @@ class Driver
 
 		const string AppKey = @"software\jalvefenidc3\application";
 
-		// Job 1: a run stopped halfway resumes: apps at 2 are skipped, those at 0, 1 and -1000 run,
+		// A run stopped halfway resumes: apps at 2 are skipped, those at 0, 1 and -1000 run,
 		// each is marked done, and once all are at 2 the states are reset for the next update.
 		[Fact]
 		public void AutomaticRun_ResumesWhereItStopped()
@@ -208,7 +208,7 @@ class Driver
 			Assert.Contains("MyMessageBox: Tutte le applicazioni richieste sono installate.", dialogs);
 		}
 
-		// Job 2: one app of each kind, from the medium found through WMI, with the arguments each takes.
+		// One app of each kind, from the medium found through WMI, with the arguments each takes.
 		[Fact]
 		public void AutomaticRun_RunsEachInstallerKind()
 		{
@@ -230,7 +230,7 @@ class Driver
 			Assert.Equal("OFF", Stato());
 		}
 
-		// Job 3: in manual mode nothing runs by itself; a row's Start button installs that row only.
+		// In manual mode nothing runs by itself; a row's Start button installs that row only.
 		[Fact]
 		public void ManualMode_StartButtonInstallsThatRow()
 		{
@@ -243,7 +243,7 @@ class Driver
 			Assert.DoesNotContain("Sta per iniziare", dialogs);
 		}
 
-		// Job 4a: upgrade mode runs again only the installers listed in internetmode, from
+		// Upgrade mode runs again only the installers listed in internetmode, from
 		// INSTALLDIR/tmp, after copying the library folder beside the install folder.
 		[Fact]
 		public void UpgradeMode_RunsListedInstallersFromTmp()
@@ -263,7 +263,7 @@ class Driver
 			Assert.Equal("OFF", Stato());
 		}
 
-		// Job 4b: DVD mode takes the update from INSTALLDIR/tmp/<NAME> (NAME: the launcher's
+		// DVD mode takes the update from INSTALLDIR/tmp/<NAME> (NAME: the launcher's
 		// grandparent folder, here SETUP), unpacking with -bkp.
 		[Fact]
 		public void DvdMode_ReadsFromTmpFolderOfTheCategory()
@@ -281,7 +281,7 @@ class Driver
 			Assert.Equal("OFF", Stato());
 		}
 
-		// Job 5: with every app at 2 the run finishes (RunOnce entry removed, states reset); Avvia
+		// With every app at 2 the run finishes (RunOnce entry removed, states reset); Avvia
 		// shows the antivirus message on a PC and starts bancadati/start.exe with the library folder
 		// first on PATH; closing removes the MSXML Run value.
 		[Fact]
@@ -303,7 +303,7 @@ class Driver
 			Assert.Equal(Path.Combine(root, "libs"), lines[1].Substring(5).Split(':')[0]);
 		}
 
-		// Job 5: Esci on a PC shows the antivirus message, then closes without starting anything.
+		// Esci on a PC shows the antivirus message, then closes without starting anything.
 		[Fact]
 		public void Finish_EsciClosesAfterTheAntivirusMessage()
 		{
