@@ -154,7 +154,7 @@ namespace PrineVio
 				{
 					foreach(XmlNode x in instrs) 
 					{
-						string idInstrx = ((XmlNode)x).Attributes["id"].InnerText;
+						string idInstrx = x.Attributes["id"].InnerText;
 						if ( idInstrx == id )
 						{
 							// Only the name is refreshed for an existing product; its comName and
@@ -224,7 +224,7 @@ namespace PrineVio
 			 */
 			Comunication c = new Comunication(parent, xPathProduct, id, "", selectedProducts[indiceIterazione].getProductID(), true);
           
-			((XmlNode) parent.settingXML.SelectSingleNode ( xPathProduct ).Attributes [ "comName" ]).InnerText = WizardForm.brandy.GetDevLangName ( id, System.Threading.Thread.CurrentThread.CurrentUICulture.ToString() );
+			parent.settingXML.SelectSingleNode ( xPathProduct ).Attributes [ "comName" ].InnerText = WizardForm.brandy.GetDevLangName ( id, System.Threading.Thread.CurrentThread.CurrentUICulture.ToString() );
 			// The file is saved by a relative name, so it lands in the process's current
 			// directory.
 			parent.settingXML.Save ( "ConfigurationWizard.xml" );
@@ -243,7 +243,7 @@ namespace PrineVio
 
 			string xPathProduct = "//smokeAnalysis/products/product[@id=\"" + selectedProducts[indiceIterazione].getProductID() + "\"]";
 
-			((XmlNode) parent.settingXML.SelectSingleNode ( xPathProduct ).Attributes [ "comName" ]).InnerText = WizardForm.brandy.GetDevLangName ( id, System.Threading.Thread.CurrentThread.CurrentUICulture.ToString() );
+			parent.settingXML.SelectSingleNode ( xPathProduct ).Attributes [ "comName" ].InnerText = WizardForm.brandy.GetDevLangName ( id, System.Threading.Thread.CurrentThread.CurrentUICulture.ToString() );
 			parent.settingXML.Save ( "ConfigurationWizard.xml" );
 
 			/*

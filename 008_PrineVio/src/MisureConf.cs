@@ -199,8 +199,8 @@ namespace PrineVio
 			 */
 			Comunication c = new Comunication(parent, xPath, id, "", strumento, false);
 
-			((XmlNode) parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "id" ]).InnerText = id;
-			((XmlNode) parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "comName" ]).InnerText = name;
+			parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "id" ].InnerText = id;
+			parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "comName" ].InnerText = name;
 			parent.settingXML.Save ( "ConfigurationWizard.xml" );
 		}
 		/// <summary>
@@ -224,8 +224,8 @@ namespace PrineVio
 			 */
 			Comunication c = new Comunication(parent, xpath, id, "", strumento, false);
 
-			((XmlNode) parent.settingXML.SelectSingleNode ( xpath ).Attributes [ "id" ]).InnerText = id;
-			((XmlNode) parent.settingXML.SelectSingleNode ( xpath ).Attributes [ "comName" ]).InnerText = name;
+			parent.settingXML.SelectSingleNode ( xpath ).Attributes [ "id" ].InnerText = id;
+			parent.settingXML.SelectSingleNode ( xpath ).Attributes [ "comName" ].InnerText = name;
 			parent.settingXML.Save ( "ConfigurationWizard.xml" );
 		}
 		/// <summary>
@@ -246,14 +246,14 @@ namespace PrineVio
 
 			string name = WizardForm.brandy.GetDevLangName ( id, System.Threading.Thread.CurrentThread.CurrentUICulture.ToString() );
 
-			((XmlNode) parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "id" ]).InnerText = id;
-			((XmlNode) parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "comName" ]).InnerText = name;
-			((XmlNode) parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "com" ]).InnerText = "COM1";
+			parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "id" ].InnerText = id;
+			parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "comName" ].InnerText = name;
+			parent.settingXML.SelectSingleNode ( xPath ).Attributes [ "com" ].InnerText = "COM1";
 			parent.settingXML.Save ( "ConfigurationWizard.xml" );
 			/*
 			 * Comunica con PC per salvare le info in BCC
 			 */
-			Comunication c = new Comunication(parent, xPath, ((XmlNode) node.Attributes [ "id" ]).InnerText, ((XmlNode) node.Attributes [ "com" ]).InnerText, strumento, false);
+			Comunication c = new Comunication(parent, xPath, node.Attributes [ "id" ].InnerText, node.Attributes [ "com" ].InnerText, strumento, false);
 		}
 		#endregion
 	}

@@ -279,7 +279,7 @@ namespace PrineVio
 
                 // ISOname is preferred. The numeric "code" attribute is read only when ISOname is
                 // empty.
-                ISO = ((XmlNode)((XmlNode)commmonConfigXML).SelectSingleNode("//language")).Attributes["ISOname"].InnerText;
+                ISO = commmonConfigXML.SelectSingleNode("//language").Attributes["ISOname"].InnerText;
 
                 if (ISO != "")
                 {
@@ -298,7 +298,7 @@ namespace PrineVio
                 }
                 else
                 {
-                    ISO = ((XmlNode)((XmlNode)commmonConfigXML).SelectSingleNode("//language")).Attributes["code"].InnerText;
+                    ISO = commmonConfigXML.SelectSingleNode("//language").Attributes["code"].InnerText;
                     if (ISO != "")
                     {
                         // "code" is a decimal LCID string. Convert.ToInt16 throws above 32767 or
@@ -506,20 +506,20 @@ namespace PrineVio
 		{
 			// Requires commmonConfigXML, settingXML and oldSettingXML to be loaded, and a language
 			// node in both configs.
-			String newLang = ((XmlNode)((XmlNode)commmonConfigXML).SelectSingleNode("//language")).Attributes["code"].InnerText;
+			String newLang = commmonConfigXML.SelectSingleNode("//language").Attributes["code"].InnerText;
 			String LangName = getLangName(newLang);
 			
-			String NewISOname = ((XmlNode)((XmlNode)commmonConfigXML).SelectSingleNode("//language")).Attributes["ISOname"].InnerText;
+			String NewISOname = commmonConfigXML.SelectSingleNode("//language").Attributes["ISOname"].InnerText;
 
 			// If ISOname is missing from settingXML, the indexer returns null and the catch adds
 			// the attribute instead.
 			try
 			{
-				((XmlNode)((XmlNode)settingXML).SelectSingleNode("//language")).Attributes["ISOname"].InnerText = NewISOname;
+				settingXML.SelectSingleNode("//language").Attributes["ISOname"].InnerText = NewISOname;
 			}
 			catch
 			{
-				XmlElement nn = (XmlElement)((XmlNode)settingXML).SelectSingleNode("//language");
+				XmlElement nn = (XmlElement)settingXML.SelectSingleNode("//language");
 
 				nn.SetAttribute("ISOname", NewISOname);
 			}
@@ -527,11 +527,11 @@ namespace PrineVio
 
 			// Empty code or name values are never written, so they cannot blank out existing
 			// settings.
-			if (newLang != "" )((XmlNode)((XmlNode)settingXML).SelectSingleNode("//language")).Attributes["code"].InnerText = newLang;
-			if (LangName != "" )((XmlNode)((XmlNode)settingXML).SelectSingleNode("//language")).Attributes["name"].InnerText = LangName;
+			if (newLang != "" )settingXML.SelectSingleNode("//language").Attributes["code"].InnerText = newLang;
+			if (LangName != "" )settingXML.SelectSingleNode("//language").Attributes["name"].InnerText = LangName;
 			
 			//se tre attributi non erano inizializzati non li registra nel CommmonConfig.xml
-			if(LangName != "" )((XmlNode)((XmlNode)commmonConfigXML).SelectSingleNode("//language")).Attributes["name"].InnerText = LangName;
+			if(LangName != "" )commmonConfigXML.SelectSingleNode("//language").Attributes["name"].InnerText = LangName;
 
 
 			// Only settingXML is written to disk in this method.
@@ -542,25 +542,25 @@ namespace PrineVio
 			// Customer fields move from the old car settings into the common config one by one. A
 			// field is copied only when the old value is non-empty, so blanks never overwrite
 			// existing data.
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//ragioneSociale").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//ragioneSociale").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//ragioneSociale").InnerText;
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//indirizzo").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//indirizzo").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//indirizzo").InnerText;
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//civico").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//civico").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//civico").InnerText;
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//cap").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//cap").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//cap").InnerText;
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//citta").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//citta").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//citta").InnerText;
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//provincia").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//provincia").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//provincia").InnerText;
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//stato").InnerText != "") 
+			if(oldSettingXML.SelectSingleNode("//customerInfo//ragioneSociale").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//ragioneSociale").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//ragioneSociale").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//indirizzo").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//indirizzo").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//indirizzo").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//civico").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//civico").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//civico").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//cap").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//cap").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//cap").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//citta").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//citta").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//citta").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//provincia").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//provincia").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//provincia").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//stato").InnerText != "") 
 			{
-				((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//stato").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//stato").InnerText;
+				commmonConfigXML.SelectSingleNode("//customerInfo//stato").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//stato").InnerText;
 				// The stato code attribute is copied only together with a non-empty stato text.
-				if(((XmlNode)((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//stato")).Attributes["code"].InnerText != "")
+				if(oldSettingXML.SelectSingleNode("//customerInfo//stato").Attributes["code"].InnerText != "")
 				{
-					((XmlNode)((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//stato")).Attributes["code"].InnerText =  ((XmlNode)((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//stato")).Attributes["code"].InnerText;
+					commmonConfigXML.SelectSingleNode("//customerInfo//stato").Attributes["code"].InnerText =  oldSettingXML.SelectSingleNode("//customerInfo//stato").Attributes["code"].InnerText;
 				}
 			}
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//telefono").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//telefono").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//telefono").InnerText;
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//cellulare").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//cellulare").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//cellulare").InnerText;
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//fax").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//fax").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//fax").InnerText;
-			if(((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//email").InnerText != "") ((XmlNode)commmonConfigXML).SelectSingleNode("//customerInfo//email").InnerText = ((XmlNode)oldSettingXML).SelectSingleNode("//customerInfo//email").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//telefono").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//telefono").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//telefono").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//cellulare").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//cellulare").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//cellulare").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//fax").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//fax").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//fax").InnerText;
+			if(oldSettingXML.SelectSingleNode("//customerInfo//email").InnerText != "") commmonConfigXML.SelectSingleNode("//customerInfo//email").InnerText = oldSettingXML.SelectSingleNode("//customerInfo//email").InnerText;
 
 
 
@@ -606,10 +606,10 @@ namespace PrineVio
                     // On every load, the language name in the common config is regenerated from
                     // its ISOname. The ISOname is copied into settingXML, which is saved right
                     // away.
-                    String iso = ((XmlNode)((XmlNode)commmonConfigXML).SelectSingleNode("//language")).Attributes["ISOname"].InnerText;
+                    String iso = commmonConfigXML.SelectSingleNode("//language").Attributes["ISOname"].InnerText;
 
-                    ((XmlNode)((XmlNode)commmonConfigXML).SelectSingleNode("//language")).Attributes["name"].InnerText = getLangNameFromISOname( iso );
-                    ((XmlNode)((XmlNode)settingXML).SelectSingleNode("//language")).Attributes["ISOname"].InnerText = iso;
+                    commmonConfigXML.SelectSingleNode("//language").Attributes["name"].InnerText = getLangNameFromISOname( iso );
+                    settingXML.SelectSingleNode("//language").Attributes["ISOname"].InnerText = iso;
 
                     settingXML.Save(Application.StartupPath+"/ConfigurationWizard.xml");
                     Trace.WriteLineIf(modedebug, "commmonConfigXML.Load OK:"+INSTALLDIR+"/common/CommonConfig.xml");

@@ -241,8 +241,8 @@ namespace WizardUpgrade
 				{
 					// Every catalogue product must carry both name and id attributes; a missing
 					// one throws here and aborts the whole run through the catch below.
-					string currentName = ((XmlNode)currentNode.Attributes["name"]).InnerText.ToLower();
-					string currentId= ((XmlNode)currentNode.Attributes["id"]).InnerText.ToLower();
+					string currentName = currentNode.Attributes["name"].InnerText.ToLower();
+					string currentId= currentNode.Attributes["id"].InnerText.ToLower();
 					// Hashtable.Add throws on a duplicate key, so two catalogue products sharing
 					// an id, or sharing a name once lower-cased, stop the upgrade before any
 					// section is touched.
@@ -319,7 +319,7 @@ namespace WizardUpgrade
 			AddToReport("");
 
 			//EXTRACT NAME FROM CONFIGURATIONWIZARD.XML
-			string prodName = ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["name"]).InnerText.ToLower();
+			string prodName = ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["name"].InnerText.ToLower();
 			//FIND THE RIGHT ID FOR THE INSTRUMENT
 			string prodID = "";
 			//first try
@@ -334,8 +334,8 @@ namespace WizardUpgrade
 				prodID = HT_prodotti_strKey[prodName].ToString();
 			}
 			//if in the file doesn't exist the id attribute, add it else do nothing... 
-			if ( ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["id"]) == null ||
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["id"]).InnerText == "")
+			if ( ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["id"] == null ||
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["id"].InnerText == "")
 			{
 				AddToReport("Attributes[\"id\"] == null || Attributes[\"id\"].InnerText == \"\"");
 				XmlElement elm = (XmlElement)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA );
@@ -361,7 +361,7 @@ namespace WizardUpgrade
 				{
 					currentModID = currentModName;
 				}
-				if ( (XmlNode)n.Attributes["id"] == null || ( (XmlNode)n.Attributes["id"] ).InnerText == "")
+				if ( n.Attributes["id"] == null || n.Attributes["id"].InnerText == "")
 				{
 					XmlElement elm = (XmlElement)n;
 					elm.SetAttribute("id", currentModID);
@@ -370,7 +370,7 @@ namespace WizardUpgrade
 			}
 			AddToReport("UpgradeAutodia - COMTYPE");
 			//EXTRACT NAMEFROM CONFIGURATIONWIZARD.XML
-			string comName = ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["comName"]).InnerText.ToLower();
+			string comName = ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["comName"].InnerText.ToLower();
 			//FIND THE RIGHT COMMMODEL ID
 			string comID = "";
 			//first try
@@ -393,10 +393,10 @@ namespace WizardUpgrade
 
 			// Unlike products and modules, an id already equal to instrument_034 or instrument_035
 			// is overwritten as well, with the remapped value.
-			if(((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["id"]) == null || 
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["id"]).InnerText == "" ||
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["id"]).InnerText == "instrument_034" ||
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["id"]).InnerText == "instrument_035" )
+			if(ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["id"] == null || 
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["id"].InnerText == "" ||
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["id"].InnerText == "instrument_034" ||
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA).Attributes["id"].InnerText == "instrument_035" )
 			{
 				AddToReport("Attributes[\"id\"] == null || Attributes[\"id\"].InnerText == \"\"");
 				XmlElement elm = (XmlElement)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_AUTODIA);
@@ -411,7 +411,7 @@ namespace WizardUpgrade
 		{
 			AddToReport("UpgradeMisure - PRODOTTO");
 			// Same lookup and fill rules as autodiagnosis, applied to the measures section.
-			string prodName = ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_MIS ).Attributes["name"]).InnerText.ToLower();
+			string prodName = ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_MIS ).Attributes["name"].InnerText.ToLower();
 			string prodID = "";
 			//first try
 			if (HT_prodotti.Contains(prodName))
@@ -420,8 +420,8 @@ namespace WizardUpgrade
 			if (HT_prodotti_strKey.Contains(prodName))
 			{prodID = HT_prodotti_strKey[prodName].ToString();}
 
-			if ( ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_MIS).Attributes["id"] == null) || 
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_MIS).Attributes["id"]).InnerText == "")
+			if ( (ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_MIS).Attributes["id"] == null) || 
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_MIS).Attributes["id"].InnerText == "")
 			{
 				XmlElement elm = (XmlElement)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_MIS);
 				elm.SetAttribute("id",prodID);
@@ -443,14 +443,14 @@ namespace WizardUpgrade
 				{
 					currentModID = currentModName;
 				}
-				if ( (XmlNode)n.Attributes["id"] == null || ((XmlNode)n.Attributes["id"]).InnerText == "")
+				if ( n.Attributes["id"] == null || n.Attributes["id"].InnerText == "")
 				{
 					XmlElement elm = (XmlElement)n;
 					elm.SetAttribute("id",currentModID);
 				}				
 			}
 			AddToReport("UpgradeMisure - COMTYPE");
-			string comName = ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS ).Attributes["comName"]).InnerText.ToLower();
+			string comName = ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS ).Attributes["comName"].InnerText.ToLower();
 			string comID = "";
 			//first try
 			if ( HT_prodotti_strKey.Contains(comName) )
@@ -468,10 +468,10 @@ namespace WizardUpgrade
 			if (comID == "instrument_035")
 			{comID = "instrument_033";}
 
-			if( ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS).Attributes["id"]) == null ||
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS).Attributes["id"]).InnerText == "" ||
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS).Attributes["id"]).InnerText == "instrument_034" ||
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS).Attributes["id"]).InnerText == "instrument_035"
+			if( ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS).Attributes["id"] == null ||
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS).Attributes["id"].InnerText == "" ||
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS).Attributes["id"].InnerText == "instrument_034" ||
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS).Attributes["id"].InnerText == "instrument_035"
 				)
 			{
 				XmlElement elm = (XmlElement)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_MIS);
@@ -489,7 +489,7 @@ namespace WizardUpgrade
 			XmlNodeList productList = ConfigurationWizard_xml.SelectNodes( XPATH_TO_PROD_GAS );
 			foreach ( XmlNode n in productList )
 			{
-				string prodName = ((XmlNode)n.Attributes["name"]).InnerText.ToLower();
+				string prodName = n.Attributes["name"].InnerText.ToLower();
 
 				string prodID = "";
 				
@@ -502,7 +502,7 @@ namespace WizardUpgrade
 					prodID = prodName;
 
 				//sostituisci l'id vuoto trovato nel file
-				if ( (XmlNode)n.Attributes["id"] == null || ( (XmlNode)n.Attributes["id"] ).InnerText == "")
+				if ( n.Attributes["id"] == null || n.Attributes["id"].InnerText == "")
 				{
 					XmlElement elm = (XmlElement)n;
 					elm.SetAttribute("id",prodID);
@@ -514,7 +514,7 @@ namespace WizardUpgrade
 				foreach ( XmlNode m in equipmentList)
 				{
 					//get instrument name
-					string currentModName = ((XmlNode)m.Attributes["name"]).InnerText.ToLower();
+					string currentModName = m.Attributes["name"].InnerText.ToLower();
 
 					string currentModID = "";
 				
@@ -537,7 +537,7 @@ namespace WizardUpgrade
 					}
 					
 					//sostituisci l'id vuoto trovato nel file
-					if ( (XmlNode)m.Attributes["id"] == null || ( (XmlNode)m.Attributes["id"] ).InnerText == "")
+					if ( m.Attributes["id"] == null || m.Attributes["id"].InnerText == "")
 					{
 						XmlElement elm = (XmlElement)m;
 						elm.SetAttribute("id",currentModID);
@@ -578,17 +578,17 @@ namespace WizardUpgrade
 				// Only a missing battery product makes this throw (InnerText on null), which sends
 				// control to the catch that builds the section. Any other exception in this block
 				// also lands there and appends a further battery element.
-				string result = ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_BATTERY )).InnerText;
+				string result = ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_BATTERY ).InnerText;
 
 
 				AddToReport("UpgradeBattery - PRODOTTO");
-				string prodName = ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_BATTERY).Attributes["name"]).InnerText.ToLower();
+				string prodName = ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_BATTERY).Attributes["name"].InnerText.ToLower();
 				//l'ID prodotto viene chiesto all'operatore dal Wizard
 				string prodID = "";
 
 				//sostituisci l'id vuoto trovato nel file
-				if ( ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_BATTERY ).Attributes["id"]) == null || 
-					((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_BATTERY ).Attributes["id"]).InnerText == "")
+				if ( ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_BATTERY ).Attributes["id"] == null || 
+					ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_BATTERY ).Attributes["id"].InnerText == "")
 				{
 					// Only empty or absent ids are touched; an existing battery id is kept.
 					XmlElement elm = (XmlElement)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_BATTERY);
@@ -603,7 +603,7 @@ namespace WizardUpgrade
 					string currentModID = "";
 
 					//PUO' ESSERE id!=null ma ID==""
-					if ( ((XmlNode)n.Attributes["id"]) == null || ( (XmlNode)n.Attributes["id"] ).InnerText == "")
+					if ( n.Attributes["id"] == null || n.Attributes["id"].InnerText == "")
 					{
 						XmlElement elm = (XmlElement)n;
 						elm.SetAttribute("id",currentModID);
@@ -614,10 +614,10 @@ namespace WizardUpgrade
 				string comID = "";
 
 				//sostituisci l'id vuoto trovato nel file
-				if ( ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_BATTERY ).Attributes["id"]) == null || 
-					((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_BATTERY ).Attributes["id"]).InnerText == "" ||
-					((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_BATTERY ).Attributes["id"]).InnerText == "instrument_034" ||
-					((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_BATTERY ).Attributes["id"]).InnerText == "instrument_035")
+				if ( ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_BATTERY ).Attributes["id"] == null || 
+					ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_BATTERY ).Attributes["id"].InnerText == "" ||
+					ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_BATTERY ).Attributes["id"].InnerText == "instrument_034" ||
+					ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_COM_BATTERY ).Attributes["id"].InnerText == "instrument_035")
 				{
 					//get rid of 11S instrument_034
 					if (comID == "instrument_034")
@@ -638,7 +638,7 @@ namespace WizardUpgrade
 			{
 				//initialize default battery tag
 				XmlNode batteryNode = ConfigurationWizard_xml.CreateNode(XmlNodeType.Element, "battery", null);
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_ROOT)).AppendChild(batteryNode);
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_ROOT).AppendChild(batteryNode);
 
 				//PRODUCT node (name=, id=)
 				XmlNode productNode = ConfigurationWizard_xml.CreateNode(XmlNodeType.Element, "product", null);
@@ -677,7 +677,7 @@ namespace WizardUpgrade
 			{
 				// Only the existence check is in the try; the section is created solely when no
 				// tnet product exists.
-				string result = ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_TNET )).InnerText;
+				string result = ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_TNET ).InnerText;
 			}
 			catch
 			{
@@ -685,7 +685,7 @@ namespace WizardUpgrade
 				XmlNode tnetNode = ConfigurationWizard_xml.CreateNode(XmlNodeType.Element, "tnet", null);
 
 				//append tnetNode and childs to root
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_ROOT)).AppendChild(tnetNode);
+				ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_ROOT).AppendChild(tnetNode);
 
 				//tnet node PRODUCT (name= id=)
 				XmlNode productNode = ConfigurationWizard_xml.CreateNode(XmlNodeType.Element, "product", null);
@@ -721,7 +721,7 @@ namespace WizardUpgrade
 			try
 			{
 				//try to find the tag..
-				string result = ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( xpath1 ).Attributes["com"]).InnerText;
+				string result = ConfigurationWizard_xml.SelectSingleNode( xpath1 ).Attributes["com"].InnerText;
 				AddToReport("UpgradeRC3 - già esistente");
 			}
 			catch
@@ -741,7 +741,7 @@ namespace WizardUpgrade
 				revc_elem.AppendChild(comType_elem);
 
 				//append new Element to root
-				((XmlNode)ConfigurationWizard_xml.SelectSingleNode("root")).AppendChild(revc_elem);
+				ConfigurationWizard_xml.SelectSingleNode("root").AppendChild(revc_elem);
 				AddToReport("UpgradeRC3 - aggiunta correttamente sezione RC3");
 				ConfigurationWizard_xml.Save("ConfigurationWizard.xml");
 			}
@@ -754,9 +754,9 @@ namespace WizardUpgrade
 			{
 				// Any failure, including an id missing from the catalogue, is swallowed so the
 				// upgrade continues.
-				if(((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["id"]) != null)
+				if(ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["id"] != null)
 				{
-					string existingProdID = ((XmlNode)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["id"]).InnerText;
+					string existingProdID = ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA ).Attributes["id"].InnerText;
 					if (existingProdID == "instrument_018")
 					{
 						XmlElement elm = (XmlElement)ConfigurationWizard_xml.SelectSingleNode( XPATH_TO_PROD_AUTODIA );
