@@ -146,7 +146,7 @@ namespace PrineVio
             // Same test as DeviceInfo.logoConUnicoStrumentoTXT_NMB, but on the wizard's
             // currentLogo instead of brandy.GetID(). Keep the two in step, or the listed ports and
             // the pairing options disagree.
-            return ((wf_parent.currentLogo == 2) || (wf_parent.currentLogo == 5));
+            return ((wf_parent.currentLogo == (int)WizardForm.logo.JALDAVAN) || (wf_parent.currentLogo == (int)WizardForm.logo.SIEMENS));
         }
     }
 }

@@ -201,11 +201,11 @@ namespace PrineVio
 			currentCategory = getCategory();
 			switch(currentCategory)
 			{
-				case 1:	//moto
+				case (int)category.BIKE:	//moto
 					this.cbxR.Enabled = true; 
 					this.cbxT.Enabled = true;
 					break;
-				case 2:	//truck
+				case (int)category.TRUCK:	//truck
 					this.cbxR.Enabled = true; 
 					this.cbxT.Enabled = true;
 					break;
@@ -218,37 +218,37 @@ namespace PrineVio
 			//setta grazie a brandy l'ID del software corrente
 			switch(currentLogo)
 			{
-				case 2:
+				case (int)logo.JALDAVAN:
 					this.cbxR.Enabled = false; 
 					this.cbxT.Enabled = false;
 					break;
-				case 5:	//partner
+				case (int)logo.SIEMENS:	//partner
 					this.cbxM.Enabled = false; 
 					this.cbxG.Enabled = false;
 					this.cbxR.Enabled = false; 
 					this.cbxT.Enabled = false;
 					this.cbxRC3.Enabled = false; 
 					break;
-				case 4:
+				case (int)logo.EVSALIA:
 					this.cbxM.Enabled = false; 
 					this.cbxG.Enabled = false;
 					this.cbxR.Enabled = false; 
 					this.cbxT.Enabled = false;
 					this.cbxRC3.Enabled = false; 
 					break;
-				case 3:
+				case (int)logo.WELRAVIO:
 					this.cbxM.Enabled = false; 
 					this.cbxR.Enabled = false; 
 					this.cbxT.Enabled = false;
 					break;
-				case 6:
+				case (int)logo.BRADAREN:
 					this.cbxG.Enabled = false; 
 					this.cbxM.Enabled = false; 
 					this.cbxR.Enabled = false; 
 					this.cbxT.Enabled = false;
 					this.cbxRC3.Enabled = false; 
 					break;
-				case 7:
+				case (int)logo.SOLNENIX:
 					this.cbxM.Enabled = false; 
 					this.cbxR.Enabled = false; 
 					this.cbxT.Enabled = false;
@@ -344,11 +344,11 @@ namespace PrineVio
             int res = -1;//per sapere se la wizard è qualla del multi
 
 			//Se è un prodotto car 0, se moto 1, se truck 2, se multi -1
-			if (StartupPath.StartsWith(path_car) == true) {res = 0;}
+			if (StartupPath.StartsWith(path_car) == true) {res = (int)category.CAR;}
 			// The checks are not exclusive: later matches overwrite earlier ones, so bike beats
 			// truck and truck beats car. With no match the result stays -1.
-			if (StartupPath.StartsWith(path_truck) == true) {res = 2;}
-			if (StartupPath.StartsWith(path_bike) == true) {res = 1;}
+			if (StartupPath.StartsWith(path_truck) == true) {res = (int)category.TRUCK;}
+			if (StartupPath.StartsWith(path_bike) == true) {res = (int)category.BIKE;}
 
 			//Se è il multi -1
 			return res;

@@ -414,37 +414,37 @@ namespace PrineVio
             // boxes.
             switch (currentLogo)
             {
-                case 2:
+                case (int)logo.JALDAVAN:
                     this.cbxR.Enabled = false;
                     this.cbxT.Enabled = false;
                     break;
-                case 5:
+                case (int)logo.SIEMENS:
                     this.cbxM.Enabled = false;
                     this.cbxG.Enabled = false;
                     this.cbxRC3.Enabled = false;
                     this.cbxR.Enabled = false;
                     this.cbxT.Enabled = false;
                     break;
-                case 4:
+                case (int)logo.EVSALIA:
                     this.cbxM.Enabled = false;
                     this.cbxG.Enabled = false;
                     this.cbxRC3.Enabled = false;
                     this.cbxR.Enabled = false;
                     this.cbxT.Enabled = false;
                     break;
-                case 3:
+                case (int)logo.WELRAVIO:
                     this.cbxM.Enabled = false;
                     this.cbxR.Enabled = false;
                     this.cbxT.Enabled = false;
                     break;
-                case 6:
+                case (int)logo.BRADAREN:
                     this.cbxM.Enabled = false;
                     this.cbxG.Enabled = false;
                     this.cbxRC3.Enabled = false;
                     this.cbxR.Enabled = false;
                     this.cbxT.Enabled = false;
                     break;
-				case 7:			 
+				case (int)logo.SOLNENIX:			 
 					this.cbxM.Enabled = false;
                     this.cbxR.Enabled = false;
                     this.cbxT.Enabled = false;
