@@ -212,14 +212,12 @@ namespace SetupLauncher
                         updateGraphics(fi.Name, fileno);
                         System.Threading.Thread.Sleep(10);
                     }
-
-                    this.Invoke(new MethodInvoker(Close));
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
-                    this.Invoke(new MethodInvoker(Close));
                 }
+                this.Invoke(new MethodInvoker(Close));
             }
         }
     }
