@@ -70,7 +70,7 @@ namespace Tests
 				doc.LoadXml(text.TrimStart('\uFEFF'));
 				Assert.Equal("instrument_011", Id(doc, "//autodiagnosis/product"));
 				Assert.Equal("instrument_028", Id(doc, "//autodiagnosis/modules/module"));
-				Assert.Equal("instrument_024", doc.SelectNodes("//autodiagnosis/modules/module")[1].Attributes["id"].Value);
+				Assert.Equal("instrument_024", Id(doc, "//autodiagnosis/modules/module[2]"));
 				Assert.Equal("instrument_015", Id(doc, "//autodiagnosis/comType"));
 				Assert.Equal("instrument_006", Id(doc, "//measures/product"));
 				Assert.Equal("instrument_024", Id(doc, "//measures/modules/module"));
