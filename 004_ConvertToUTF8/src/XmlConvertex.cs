@@ -76,13 +76,16 @@ namespace ConvertToUTF8
 			{
 				try
 				{	
+					// An existing destination is swapped for the source in one step, so it is not
+					// lost when the swap fails; MoveTo only serves when there is no destination.
 					if (fsdest.Exists) 
 					{
-						fsdest.Delete();
+						File.Replace(source, dest, null);
 					}	
-					// The destination is deleted first because MoveTo fails when the target
-					// already exists.
-					fsSource.MoveTo(dest);
+					else
+					{
+						fsSource.MoveTo(dest);
+					}
 					Console.WriteLine(dest + " conversione terminata con successo");
 					Console.WriteLine("");
 					System.Threading.Thread.Sleep(100);

@@ -816,8 +816,9 @@ namespace WizardUpgrade
 		}
 
 		/// <summary>
-		/// Deletes dest and moves source onto it. It does nothing when source is absent, so a file
-		/// that was not converted keeps its original.
+		/// Swaps source in for dest in one step (dest is kept if that fails), or moves it there when
+		/// dest is absent. It does nothing when source is absent, so a file that was not converted
+		/// keeps its original.
 		/// </summary>
 		public static void ReplaceFile(string source, string dest)
 		{
@@ -827,9 +828,12 @@ namespace WizardUpgrade
 			{
 				if(fi2.Exists)
 				{
-					fi2.Delete();
+					File.Replace(source, dest, null);
 				}
-				fi1.MoveTo(dest);
+				else
+				{
+					fi1.MoveTo(dest);
+				}
 				AddToReport( dest + " conversione terminata con successo");
 				AddToReport("");
 			}

@@ -63,10 +63,14 @@ namespace ConvertToUTF8
 			{
 				if (fiDest.Exists)
 				{
-					// FileInfo.MoveTo fails if dest exists, so dest is deleted first.
-					fiDest.Delete();
+					// An existing dest is swapped for source in one step, so it is not lost when
+					// the swap fails; FileInfo.MoveTo fails if dest exists.
+					File.Replace(source, dest, null);
 				}
-				fiSource.MoveTo(dest);
+				else
+				{
+					fiSource.MoveTo(dest);
+				}
 				Console.WriteLine(dest + " conversione terminata con successo");
 				Console.WriteLine("");
 			}
