@@ -23,6 +23,12 @@ namespace Tests
 			File.WriteAllText(file, "<cfg><ui /><db><host>server1</host></db></cfg>");
 			Assert.True(xml.WriteXml("/cfg/db/host", "", "server2"));
 			Assert.Equal("server2", xml.ReadIni("/cfg/db/host"));
+
+			// a file whose root is another element is left as it is, and the write reports failure
+			File.WriteAllText(file, "<other><a>1</a></other>");
+			Assert.False(xml.WriteXml("/cfg/db/host", "", "server3"));
+			Assert.Equal("<other><a>1</a></other>", File.ReadAllText(file));
+			Assert.False(File.Exists(file + ".tmp"));
 		}
 
 		[Fact]

@@ -167,6 +167,16 @@ namespace XmlSimple
                 }
             }
 
+            // A root other than the path's first element leaves nothing matched: a second root
+            // cannot be written, so the file stays as it is and the value is not stored.
+            if (iiSplit == 0)
+            {
+                tmpWriter.Close();
+                tmpReader.Close();
+                File.Delete(tempIni);
+                return false;
+            }
+
             if (!bWrote)
             {
                 if (!bMatchnonly)
