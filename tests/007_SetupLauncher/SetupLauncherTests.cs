@@ -326,6 +326,16 @@ class Driver
 			Assert.Null(RegValue(AppKey, "BANCA DATI"));
 		}
 
+		// A settings.ini that does not read is shown, and the launcher ends there.
+		[Fact]
+		public void UnreadableSettingsIni_IsShownAndTheLauncherEnds()
+		{
+			File.WriteAllText(Path.Combine(inst, "bancadati", "settings.ini"), "not xml");
+			string dialogs = Run();
+			Assert.Contains("MessageBox: : settings.ini: ", dialogs);
+			Assert.Equal("", Installers(Path.Combine(medium, "Extprg", "SETUP")));
+		}
+
 		// No medium: the "insert the medium" prompt, Cancel, then the "not complete" message.
 		[Fact]
 		public void NoMedium_CancelLeavesTheInstallIncomplete()

@@ -737,11 +737,20 @@ namespace SetupLauncher
 				else
 				{
 					MessageBox.Show("File not found settings.ini");
-					Application.Exit();
+					// Application.Exit does not end a form that is still being built.
+					Environment.Exit(1);
 				}
 			}
-			catch(Exception)
-			{}
+			catch(Exception e)
+			{
+				// loadXML calls this again with the log already open, and that second open fails;
+				// only without a log (settings.ini unread) can the program not go on.
+				if(logFile == null)
+				{
+					MessageBox.Show("settings.ini: " + e.Message);
+					Environment.Exit(1);
+				}
+			}
 		}
 
 		/// <summary>
