@@ -314,16 +314,22 @@ class Driver
 			Assert.False(File.Exists(Path.Combine(inst, "bancadati", "start.log")));
 		}
 
-		// TarUnpack's exit code decides the state: a failed unpack leaves the app at 1 (error).
+		// The installer's exit code decides the state: a failed unpack, or a setup that ends with an
+		// error code, leaves the app at 1 (error) without its version.
 		[Fact]
-		public void TarUnpackFailure_MarksTheAppAsError()
+		public void FailedInstaller_MarksTheAppAsError()
 		{
 			File.WriteAllText(Path.Combine(medium, "bancadati.tar"), new string('x', 1024));
-			Apps("Banca dati=0");
+			string setup = Path.Combine(medium, "Extprg", "SETUP", "setup.exe");
+			File.WriteAllText(setup, "#!/bin/sh\nexit 3\n");
+			Process.Start("chmod", "+x \"" + setup + "\"").WaitForExit();
+			Apps("Banca dati=0", "Programma=0");
 			Run();
 			Assert.Equal("1", States()["Banca dati"]);
+			Assert.Equal("1", States()["Programma"]);
 			Assert.Equal("ON", Stato());
 			Assert.Null(RegValue(AppKey, "BANCA DATI"));
+			Assert.Null(RegValue(AppKey, "PROGRAMMA"));
 		}
 
 		// A settings.ini that does not read is shown, and the launcher ends there.

@@ -2076,15 +2076,25 @@ namespace SetupLauncher
 						else
 						{
 							setup1.StartInfo.Arguments = param;
-							runProcess(setup1);
+							int exitValue = runProcess(setup1);
 							this.WindowState = FormWindowState.Normal;
                             this.TopMost = true;
 							this.TopMost=false;
 							this.Cursor = System.Windows.Forms.Cursors.Default;
 							this.labelAttendere.Visible=false;
-							cambiaStato(applicationPath,"2");
-							WriteReg(PATHIDC3.Replace("PathInstallIDC3","application"),caption,versioneAggiornamento);	
-							appCtrl.Installed = true;
+							// A run that failed (-1) or ended with an error code leaves the app at
+							// "1" (error), to be run again; -1000 (skipped) counts as done.
+							if(exitValue != 0 && exitValue != -1000)
+							{
+								cambiaStato(applicationPath,"1");
+								appCtrl.Installed = false;
+							}
+							else
+							{
+								cambiaStato(applicationPath,"2");
+								WriteReg(PATHIDC3.Replace("PathInstallIDC3","application"),caption,versioneAggiornamento);	
+								appCtrl.Installed = true;
+							}
 						}
 						this.Refresh();
 					}
