@@ -42,7 +42,8 @@ namespace Tests
 		}
 
 		// Scarica with a subscription: connect.exe -connect, the subscription service, FTP
-		// <LG>/<C>/en-GB; the zips are downloaded, unpacked into tmp/<name>/ (subfolders inside it) and listed.
+		// <LG>/<C>/<language>, else <LG>/<C>/en-GB; the zips are downloaded, unpacked into tmp/<name>/
+		// (subfolders inside it) and listed.
 		[Fact]
 		public void Download_from_the_subscription_ftp_area()
 		{
@@ -65,6 +66,16 @@ namespace Tests
 				Assert.False(Directory.Exists(Path.Combine(rr.Dir, "img")));
 				Assert.False(File.Exists(Path.Combine(rr.Dir, "B001.zip")));
 				Assert.Contains("-connect", File.ReadAllText(Path.Combine(rr.Root, "car", "wincdftp", "connect.log")));
+			}
+			// an area with the folder of the language (it-IT) is read from there
+			using (var rr = new ReadReportsRun())
+			{
+				string area = Path.Combine(rr.Root, "ftp");
+				Support.CopyTree(Path.Combine(rr.Dir, "Bollettini"), Path.Combine(area, "LG", "car", "it-IT"));
+				rr.Subscription("127.0.0.1§" + rr.Ftp(area) + "§bt§secret");
+				rr.Open(false);
+				rr.Click("btnScarica_Click");
+				Assert.Equal(3, rr.List.Items.Count);
 			}
 		}
 

@@ -2204,10 +2204,15 @@ namespace ReadReports
 
             ftpc.ChangeDir(sLogo);
             ftpc.ChangeDir(sTypeVehicle);
-            if (Directory.Exists(sLanguage))
+            // The server's folder of the language, else its en-GB folder.
+            try
+            {
                 ftpc.ChangeDir(sLanguage);
-            else
+            }
+            catch (Exception)
+            {
                 ftpc.ChangeDir("en-GB");
+            }
 
             ftpNameFiles = new ArrayList();
 
