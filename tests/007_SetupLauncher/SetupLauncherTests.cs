@@ -342,6 +342,18 @@ class Driver
 			Assert.Equal("", Installers(Path.Combine(medium, "Extprg", "SETUP")));
 		}
 
+		// A device (Platform 0 under the root that cd_cfg.ini names) takes the user's startup folder.
+		[Fact]
+		public void Device_TakesTheUsersStartupFolder()
+		{
+			SetValue(@"software\jalvefenidc3\pathinstallidc3", "Platform", "0");
+			string folders = Path.Combine(root, ".mono", "registry", "CurrentUser", "software", "microsoft", "windows", "currentversion", "explorer", "shell folders");
+			Directory.CreateDirectory(folders);
+			File.WriteAllText(Path.Combine(folders, "values.xml"), "<values><value name=\"Startup\" type=\"string\">" + Path.Combine(root, "userstartup") + "</value></values>");
+			Run("-m");
+			Assert.Contains("PATH_TO_STARTUPFOLDER = " + Path.Combine(root, "userstartup"), File.ReadAllText(Path.Combine(launcher, "setupLauncher.log")));
+		}
+
 		// No medium: the "insert the medium" prompt, Cancel, then the "not complete" message.
 		[Fact]
 		public void NoMedium_CancelLeavesTheInstallIncomplete()

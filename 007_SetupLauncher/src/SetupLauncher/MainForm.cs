@@ -147,7 +147,6 @@ namespace SetupLauncher
 		public MainForm()
 		{
 			InitializeComponent();
-            PATH_TO_STARTUPFOLDER = this.GetStartupFolder();
 			// Any "-m" in the lowercased command line, including the executable path, selects
 			// manual mode.
 			string cmd=Environment.CommandLine.Trim().ToLower(Thread.CurrentThread.CurrentUICulture);
@@ -160,7 +159,6 @@ namespace SetupLauncher
 				mod_manuale=false;
 			}
 			getInstallDir();
-			logFile.WriteLine("PATH_TO_STARTUPFOLDER = "+PATH_TO_STARTUPFOLDER);
 			// Each line of internetmode is one installer file name, lowercased. In automatic
 			// upgrade mode only listed files are run. Keys are line indexes, so duplicate names
 			// are accepted.
@@ -208,6 +206,9 @@ namespace SetupLauncher
 				mod_internet_DVD=false;
 			}
 			SetPathInstallIDC3();	
+			// The platform checks behind the startup folder read the root SetPathInstallIDC3 sets.
+            PATH_TO_STARTUPFOLDER = this.GetStartupFolder();
+			logFile.WriteLine("PATH_TO_STARTUPFOLDER = "+PATH_TO_STARTUPFOLDER);
 			// Manual mode leaves the uninstall registry entries untouched.
 			if(!mod_manuale) SetInstallShieldReg();
 		}
