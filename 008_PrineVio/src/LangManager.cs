@@ -80,17 +80,17 @@ namespace PrineVio{
         /// </summary>
         private void IncreaseFont(System.Windows.Forms.Control ctrl) {
             if (this.RTLculture) {
+                // Children are visited before the parent gets its new font, so a child that
+                // inherits the font reads the parent's old size and ends one point above it.
+                foreach (Control c in ctrl.Controls) {
+                    IncreaseFont(c);
+                }
                 float sizepoints = ctrl.Font.SizeInPoints;
                 // Character set 178 is the GDI Arabic charset; the existing comment ties it to
                 // Persian, and it is applied only when RTLculture is set, so only for fa-IR and
                 // ar-AE.
                 byte TAHOMA = 178;    //set the TAHOMA font to support all language character (Persian)
                 ctrl.Font = new System.Drawing.Font("Tahoma", sizepoints + (float)1, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, TAHOMA);
-                // Children are visited after the parent has its new font, so any child that
-                // inherits the font still ends with its own size plus one point.
-                foreach (Control c in ctrl.Controls) {
-                    IncreaseFont(c);
-                }
             }
         }
 

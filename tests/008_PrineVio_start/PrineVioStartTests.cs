@@ -103,6 +103,21 @@ namespace Tests
 			Assert.Contains("header2.Title=Customer details", output);
 		}
 
+		// A right-to-left language sets each font (Arabic charset) one point above its own: the
+		// wizard's buttons, which take the wizard's font, end at the wizard's new size.
+		[Fact]
+		public void RightToLeftLanguageGrowsEachFontByOnePoint()
+		{
+			string root = WizardHarness.NewInstall();
+			CommonConfig(root, "fa-IR", "1065", "");
+
+			string[] lines = Run(root, "get:wizard1.Font.GdiCharSet", "get:wizard1.Font.Size", "get:wizard1.NextButton.Font.Size").Split('\n');
+
+			Func<string, string> value = name => Array.Find(lines, l => l.StartsWith(name + "=")).Substring(name.Length + 1).Trim();
+			Assert.Equal("178", value("wizard1.Font.GdiCharSet"));
+			Assert.Equal(value("wizard1.Font.Size"), value("wizard1.NextButton.Font.Size"));
+		}
+
 		[Fact]
 		public void WelcomeQuickMenuShowsTheFamiliesAndTheLogoStartsClientManager()
 		{
