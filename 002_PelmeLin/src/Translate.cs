@@ -80,10 +80,10 @@ namespace PelmeLin
 			System.Data.OleDb.OleDbDataAdapter MyDataAdapter = new System.Data.OleDb.OleDbDataAdapter(Sql, _frmMainSe.GblConn);
 			try
 			{
-				// Clear runs right after Fill and empties the typed tblTraduzioni table. Errors
+				// The rows of an earlier language are cleared before the table is filled. Errors
 				// are swallowed, so callers cannot tell whether loading worked.
-				MyDataAdapter.Fill(_frmMainSe.DS,"tblTraduzioni");
 				_frmMainSe.DS.tblTraduzioni.Clear();
+				MyDataAdapter.Fill(_frmMainSe.DS,"tblTraduzioni");
 			}
 			catch
 			{
