@@ -254,6 +254,7 @@ namespace PelmeLin
 			ButtonCol.HeaderText = ColumnName;
 			ButtonCol.MappingName = MappingName;
 			ButtonCol.Width = width;
+			ButtonCol.CellButtonClicked += new DataGridCellButtonClickEventHandler(HandleCellButtonClick);
 			this.tableStyle.GridColumnStyles.Add(ButtonCol);
 			this.Refresh();
 		}

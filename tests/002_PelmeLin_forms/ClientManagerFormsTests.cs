@@ -64,7 +64,7 @@ namespace Tests
 		public void NuovaScheda_EditsTheSelectedVehicle()
 		{
 			string r = Esegui((d, dir) => d.ModificaScheda("ZZ128AA"));
-			Assert.True(Riga(r, "card plate") == "ZZ128AA" && Riga(r, "card visible") == "False", r);
+			Assert.True(Riga(r, "button cell") == "4" && Riga(r, "card plate") == "ZZ128AA" && Riga(r, "card visible") == "False", r);
 			string idCliente = Riga(r, "cliente");
 			Assert.True(idCliente != null && idCliente.StartsWith("idCliente="), r);
 			Assert.True(Riga(r, "veicolo") == "Targa=ZZ128AA;Telaio=TEL123;" + idCliente, r);

@@ -82,7 +82,10 @@ namespace Tests
 				{
 					Form fv = Figlio("fv");
 					if (fv == null || Cella(Campo(fv, "mGrid1"), 0, 0) != targa) return false;
-					Clicca(Campo(fv, "mGrid1"), 0, 4);
+					object griglia = Campo(fv, "mGrid1");
+					griglia.GetType().GetEvent("CellButtonClick").AddEventHandler(griglia, new EventHandler((s, e) =>
+						log.Append("button cell: ").Append(e.GetType().GetProperty("ColIndex").GetValue(e, null)).Append('\n')));
+					Clicca(griglia, 0, 4);
 					return true;
 				},
 				() =>
