@@ -48,9 +48,10 @@ namespace PelmeLin
 
         /// <summary>
         /// Appended straight after the AppConn setting, starting with a space. AppConn must
-        /// therefore end with ';' for Password to be read as its own key.
+        /// therefore end with ';' for Password to be read as its own key. The password is the
+        /// DbPassword setting.
         /// </summary>
-        private const string AppPathSecure = " Password=CHANGE_ME;Persist Security Info=False;";
+        private static readonly string AppPathSecure = " Password=" + System.Configuration.ConfigurationSettings.AppSettings.Get("DbPassword") + ";Persist Security Info=False;";
 
         [System.Runtime.InteropServices.DllImport("user32.dll", CharSet = CharSet.Auto)]
         static extern int GetWindowLong(IntPtr hWnd, int Index);

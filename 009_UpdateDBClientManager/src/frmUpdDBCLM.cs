@@ -22,9 +22,9 @@ namespace UpdateDBClientManager
 
 		/// <summary>
 		/// Appended to both connection strings in Main, so both databases are opened with the same
-		/// password.
+		/// password, the DbPassword setting.
 		/// </summary>
-		private const string AppPathSecure = " Password=DB_PASSWORD_PLACEHOLDER;Persist Security Info=False;";
+		private static readonly string AppPathSecure = " Password=" + System.Configuration.ConfigurationSettings.AppSettings["DbPassword"] + ";Persist Security Info=False;";
 
 
 		public frmUpdDBCLM()
