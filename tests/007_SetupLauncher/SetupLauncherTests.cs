@@ -152,9 +152,10 @@ class Driver
 			return doc.SelectSingleNode("//stato").InnerText;
 		}
 
-		string RegFile(string key)
+		/// <summary>The values file of a key in Mono's file registry: HKLM, or the given store.</summary>
+		string RegFile(string key, string store = null)
 		{
-			return Path.Combine(inst, "registry", "LocalMachine", key.ToLowerInvariant().Replace('\\', '/'), "values.xml");
+			return Path.Combine(store ?? Path.Combine(inst, "registry", "LocalMachine"), key.ToLowerInvariant().Replace('\\', '/'), "values.xml");
 		}
 
 		/// <summary>A value of Mono's file registry (HKLM), or null.</summary>
@@ -168,9 +169,9 @@ class Driver
 			return v == null ? null : v.InnerText;
 		}
 
-		void SetValue(string key, string name, string value)
+		void SetValue(string key, string name, string value, string store = null)
 		{
-			string file = RegFile(key);
+			string file = RegFile(key, store);
 			Directory.CreateDirectory(Path.GetDirectoryName(file));
 			var doc = new XmlDocument();
 			if (File.Exists(file)) doc.Load(file); else doc.LoadXml("<values></values>");
@@ -347,9 +348,9 @@ class Driver
 		public void Device_TakesTheUsersStartupFolder()
 		{
 			SetValue(@"software\jalvefenidc3\pathinstallidc3", "Platform", "0");
-			string folders = Path.Combine(root, ".mono", "registry", "CurrentUser", "software", "microsoft", "windows", "currentversion", "explorer", "shell folders");
-			Directory.CreateDirectory(folders);
-			File.WriteAllText(Path.Combine(folders, "values.xml"), "<values><value name=\"Startup\" type=\"string\">" + Path.Combine(root, "userstartup") + "</value></values>");
+			// HKCU: Mono's user store under HOME, the sandbox root
+			SetValue(@"software\microsoft\windows\currentversion\explorer\shell folders", "Startup", Path.Combine(root, "userstartup"),
+				Path.Combine(root, ".mono", "registry", "CurrentUser"));
 			Run("-m");
 			Assert.Contains("PATH_TO_STARTUPFOLDER = " + Path.Combine(root, "userstartup"), File.ReadAllText(Path.Combine(launcher, "setupLauncher.log")));
 		}
